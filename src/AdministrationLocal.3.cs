@@ -13,7 +13,6 @@ using BrariVan.Core.Configuration;
 using BrariVan.Core.Localization;
 using BrariVan.Core.Licensing;
 using BrariVan.Core.Credential;
-using BrariVan.Core.ServiceManagement;
 using BrariVan.Core.DirectoryImporter;
 
 using BrariVan.Core.DAO;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Security.Principal;
-using BrariVan.Core.ServiceManagement;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.SystemLog;

@@ -14,6 +14,7 @@ using BrariVan.Framework.ErrorHandling;
 using BrariVan.Business.Cache;
 
 using BrariVan.Utility.Common;
+using Logging = BrariVan.Utility.Common.Logging;
 
 using BrariVan.Core.Licensing;
 

@@ -1,0 +1,10 @@
+namespace BrariVan.Core.Credential
+{
+    /// <summary>
+    /// Error codes of the credentials handling.
+    /// </summary>
+    public enum CredentialsErrorCode
+    {
+        NoCredentialsInContext
+    }
+}
