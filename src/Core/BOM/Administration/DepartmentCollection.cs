@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="Department"/>.
+    /// </summary>
+    public class DepartmentCollection : BOMCollection<Department>
+    {
+        public DepartmentCollection()
+        {
+        }
+
+        public DepartmentCollection(IList items) : base(items)
+        {
+        }
+    }
+}

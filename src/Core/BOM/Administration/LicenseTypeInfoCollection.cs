@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="LicenseTypeInfo"/>.
+    /// </summary>
+    public class LicenseTypeInfoCollection : BOMCollection<LicenseTypeInfo>
+    {
+        public LicenseTypeInfoCollection()
+        {
+        }
+
+        public LicenseTypeInfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

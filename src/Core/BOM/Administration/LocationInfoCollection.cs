@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="LocationInfo"/>.
+    /// </summary>
+    public class LocationInfoCollection : BOMCollection<LocationInfo>
+    {
+        public LocationInfoCollection()
+        {
+        }
+
+        public LocationInfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="Network"/>.
+    /// </summary>
+    public class NetworkCollection : BOMCollection<Network>
+    {
+        public NetworkCollection()
+        {
+        }
+
+        public NetworkCollection(IList items) : base(items)
+        {
+        }
+    }
+}

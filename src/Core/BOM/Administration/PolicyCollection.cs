@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="Policy"/>.
+    /// </summary>
+    public class PolicyCollection : BOMCollection<Policy>
+    {
+        public PolicyCollection()
+        {
+        }
+
+        public PolicyCollection(IList items) : base(items)
+        {
+        }
+    }
+}

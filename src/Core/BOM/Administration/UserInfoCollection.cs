@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserInfo"/>.
+    /// </summary>
+    public class UserInfoCollection : BOMCollection<UserInfo>
+    {
+        public UserInfoCollection()
+        {
+        }
+
+        public UserInfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

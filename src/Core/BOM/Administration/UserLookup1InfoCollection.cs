@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup1Info"/>.
+    /// </summary>
+    public class UserLookup1InfoCollection : BOMCollection<UserLookup1Info>
+    {
+        public UserLookup1InfoCollection()
+        {
+        }
+
+        public UserLookup1InfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

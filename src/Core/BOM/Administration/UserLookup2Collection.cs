@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup2"/>.
+    /// </summary>
+    public class UserLookup2Collection : BOMCollection<UserLookup2>
+    {
+        public UserLookup2Collection()
+        {
+        }
+
+        public UserLookup2Collection(IList items) : base(items)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup2Info"/>.
+    /// </summary>
+    public class UserLookup2InfoCollection : BOMCollection<UserLookup2Info>
+    {
+        public UserLookup2InfoCollection()
+        {
+        }
+
+        public UserLookup2InfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

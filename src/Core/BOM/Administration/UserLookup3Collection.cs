@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup3"/>.
+    /// </summary>
+    public class UserLookup3Collection : BOMCollection<UserLookup3>
+    {
+        public UserLookup3Collection()
+        {
+        }
+
+        public UserLookup3Collection(IList items) : base(items)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup3Info"/>.
+    /// </summary>
+    public class UserLookup3InfoCollection : BOMCollection<UserLookup3Info>
+    {
+        public UserLookup3InfoCollection()
+        {
+        }
+
+        public UserLookup3InfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

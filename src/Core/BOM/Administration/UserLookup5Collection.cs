@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup5"/>.
+    /// </summary>
+    public class UserLookup5Collection : BOMCollection<UserLookup5>
+    {
+        public UserLookup5Collection()
+        {
+        }
+
+        public UserLookup5Collection(IList items) : base(items)
+        {
+        }
+    }
+}

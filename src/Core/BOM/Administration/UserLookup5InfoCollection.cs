@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup5Info"/>.
+    /// </summary>
+    public class UserLookup5InfoCollection : BOMCollection<UserLookup5Info>
+    {
+        public UserLookup5InfoCollection()
+        {
+        }
+
+        public UserLookup5InfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup6Info"/>.
+    /// </summary>
+    public class UserLookup6InfoCollection : BOMCollection<UserLookup6Info>
+    {
+        public UserLookup6InfoCollection()
+        {
+        }
+
+        public UserLookup6InfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup7Info"/>.
+    /// </summary>
+    public class UserLookup7InfoCollection : BOMCollection<UserLookup7Info>
+    {
+        public UserLookup7InfoCollection()
+        {
+        }
+
+        public UserLookup7InfoCollection(IList items) : base(items)
+        {
+        }
+    }
+}

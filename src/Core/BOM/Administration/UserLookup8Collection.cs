@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="UserLookup8"/>.
+    /// </summary>
+    public class UserLookup8Collection : BOMCollection<UserLookup8>
+    {
+        public UserLookup8Collection()
+        {
+        }
+
+        public UserLookup8Collection(IList items) : base(items)
+        {
+        }
+    }
+}

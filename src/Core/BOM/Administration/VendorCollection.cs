@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A list of <see cref="Vendor"/>.
+    /// </summary>
+    public class VendorCollection : BOMCollection<Vendor>
+    {
+        public VendorCollection()
+        {
+        }
+
+        public VendorCollection(IList items) : base(items)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace BrariVan.Core.BOM
+{
+    /// <summary>
+    /// A list of object ids.
+    /// </summary>
+    public class IdCollection : List<int>
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BrariVan.Core.BOM.Inventory
+{
+    /// <summary>
+    /// A list of <see cref="Asset"/>.
+    /// </summary>
+    public class AssetCollection : BOMCollection<Asset>
+    {
+        public AssetCollection()
+        {
+        }
+
+        public AssetCollection(IList items) : base(items)
+        {
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System.Collections;
+using System.Linq;
+
+using BrariVan.Core.BOM.Common;
+using BrariVan.Core.DataAccess;
+using BrariVan.Utility.Filter;
+
+namespace BrariVan.Core.DAO.Common
+{
+    /// <summary>
+    /// Reads and writes <see cref="GridView"/> records.
+    /// </summary>
+    public sealed class GridViewDAO
+    {
+        private static readonly GridViewDAO _instance = new GridViewDAO();
+
+        public static GridViewDAO Instance()
+        {
+            return _instance;
+        }
+
+        /// <summary>
+        /// Inserts the view at once (in the session's transaction) and returns it as stored.
+        /// </summary>
+        public GridView CreateAndLoad(DBSession session, GridView o)
+        {
+            session.BeginWork();
+            session.Context.Add(o);
+            session.Context.SaveChanges();
+            return session.Context.Set<GridView>().Find(o.Id);
+        }
+
+        /// <summary>
+        /// Marks the view for deletion; written by SaveChanges.
+        /// </summary>
+        public void Delete(DBSession session, GridView o)
+        {
+            session.Context.Remove(o);
+        }
+
+        /// <summary>
+        /// The views of a grid with the given type and technician (null: views of no technician), by DisplayOrder.
+        /// </summary>
+        public GridViewCollection FindViews(DBSession session, string gridKey, string type, int? technicianId)
+        {
+            IList views = session.Context.Set<GridView>()
+                .Where(g => g.GridKey == gridKey && g.Type == type && g.TechnicianId == technicianId)
+                .OrderBy(g => g.DisplayOrder).ToList();
+            return new GridViewCollection(views);
+        }
+
+        /// <summary>
+        /// The views that meet every criterion.
+        /// </summary>
+        public IList Retrieve(DBSession session, IList criteria)
+        {
+            return FilterHelper.Apply(session.Context.Set<GridView>(), criteria, null).ToList();
+        }
+
+        /// <summary>
+        /// One page (counted from 1) of the views that meet every criterion, in the given order.
+        /// </summary>
+        public IList Retrieve(DBSession session, IList criteria, IList orders, int page, int pageSize)
+        {
+            IQueryable<GridView> views = FilterHelper.Apply(session.Context.Set<GridView>(), criteria, orders);
+            return views.Skip((page - 1) * pageSize).Take(pageSize).ToList();
+        }
+    }
+}
