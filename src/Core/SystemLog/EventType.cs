@@ -1,0 +1,12 @@
+namespace BrariVan.Core.SystemLog
+{
+    /// <summary>
+    /// The kind of a system log message.
+    /// </summary>
+    public enum EventType
+    {
+        Error,
+        Information,
+        Warning
+    }
+}
