@@ -12,14 +12,13 @@ using BrariVan.Core.SystemLog;
 using BrariVan.Framework.ErrorHandling;
 using BrariVan.Utility.Common;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class DirectoryImportTests
     {
-        private static readonly SecurityCredentials Credentials = new SecurityCredentials("Test Administrator", true);
-
         // Entries of stubs/Directory/corp.ldif (the Active Directory location "Corp").
         private const string CorpBase = ",DC=corp,DC=example,DC=test";
         private const string AliceSid = "S-1-5-21-3623811015-3361044348-30300820-1101";
@@ -27,25 +26,6 @@ namespace BrariVan.Administration.Tests
         private static readonly string[] CorpSids = { "1101", "1102", "1103", "1104", "1900", "1201" };
         private static readonly string[] ShippedDepartments = { "Sales", "Finance", "General", "IT", "Purchasing" };
         private static readonly string[] ShippedLocations = { "Head Office", "Branch North" };
-
-        private static void InSession(Action<AdminComponent, DBSession> body)
-        {
-            using (AdminComponent admin = AdministrationFactory.GetInstance(Credentials))
-            {
-                DBSession session = DBSession.OpenNew(Credentials);
-                try
-                {
-                    using (session = session.Connect())
-                    {
-                        body(admin, session);
-                    }
-                }
-                finally
-                {
-                    session.Close();
-                }
-            }
-        }
 
         private static DirectoryLocation GetLocation(DirectoryType type)
         {

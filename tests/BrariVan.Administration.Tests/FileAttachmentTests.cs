@@ -4,14 +4,13 @@ using BrariVan.Business.Administration;
 using BrariVan.Core.Credential;
 using BrariVan.Framework.ErrorHandling;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class FileAttachmentTests
     {
-        private static readonly SecurityCredentials Credentials = new SecurityCredentials("Test Administrator", true);
-
         [Fact]
         public void AttachmentsAreStoredReadAndDeleted()
         {

@@ -6,33 +6,13 @@ using BrariVan.Core.BOM.Common;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class GridViewTests
     {
-        private static readonly SecurityCredentials Credentials = new SecurityCredentials("Test Administrator", true);
-
-        private static void InSession(Action<AdminComponent, DBSession> body)
-        {
-            using (AdminComponent admin = AdministrationFactory.GetInstance(Credentials))
-            {
-                DBSession session = DBSession.OpenNew(Credentials);
-                try
-                {
-                    using (session = session.Connect())
-                    {
-                        body(admin, session);
-                    }
-                }
-                finally
-                {
-                    session.Close();
-                }
-            }
-        }
-
         private static int UniqueId()
         {
             return BitConverter.ToInt32(Guid.NewGuid().ToByteArray(), 0) & int.MaxValue;

@@ -9,33 +9,13 @@ using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class LookupTests
     {
-        private static readonly SecurityCredentials Credentials = new SecurityCredentials("Test Administrator", true);
-
-        private static void InSession(Action<AdminComponent, DBSession> body)
-        {
-            using (AdminComponent admin = AdministrationFactory.GetInstance(Credentials))
-            {
-                DBSession session = DBSession.OpenNew(Credentials);
-                try
-                {
-                    using (session = session.Connect())
-                    {
-                        body(admin, session);
-                    }
-                }
-                finally
-                {
-                    session.Close();
-                }
-            }
-        }
-
         /// <summary>
         /// Stores the named item and checks the calls every lookup family has, then deletes it.
         /// </summary>

@@ -6,14 +6,13 @@ using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.Localization;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class PreviewReportTests
     {
-        private static readonly SecurityCredentials Credentials = new SecurityCredentials("Test Administrator", true);
-
         private static int StoreUserInDepartment(AdminComponent admin, DBSession session, string tag)
         {
             Department department = new Department();

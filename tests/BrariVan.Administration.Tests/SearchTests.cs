@@ -10,33 +10,13 @@ using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.Search;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class SearchTests
     {
-        private static readonly SecurityCredentials Credentials = new SecurityCredentials("Test Administrator", true);
-
-        private static void InSession(Action<AdminComponent, DBSession> body)
-        {
-            using (AdminComponent admin = AdministrationFactory.GetInstance(Credentials))
-            {
-                DBSession session = DBSession.OpenNew(Credentials);
-                try
-                {
-                    using (session = session.Connect())
-                    {
-                        body(admin, session);
-                    }
-                }
-                finally
-                {
-                    session.Close();
-                }
-            }
-        }
-
         private static DataTable Results(SearchHandler handler, Func<SearchHandler, DataSet> read)
         {
             Assert.True(SpinWait.SpinUntil(() => handler.IsCompleted, 30000));

@@ -8,14 +8,13 @@ using BrariVan.Core.Security;
 using BrariVan.Framework.Component;
 using BrariVan.Framework.ErrorHandling;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class StartTests
     {
-        internal static readonly SecurityCredentials AdministratorCredentials = new SecurityCredentials("Test Administrator", true);
-
         private class RecordingObserver : AbstractAdministrationObserver
         {
             public string Calls = "";
@@ -46,8 +45,8 @@ namespace BrariVan.Administration.Tests
         [Fact]
         public void StartsThroughTheChainAndEndsOnDispose()
         {
-            AdminComponent first = AdministrationFactory.GetInstance(AdministratorCredentials);
-            using (AdminComponent second = AdministrationFactory.GetInstance(AdministratorCredentials))
+            AdminComponent first = AdministrationFactory.GetInstance(Credentials);
+            using (AdminComponent second = AdministrationFactory.GetInstance(Credentials))
             {
                 InstanceInformation information = first.GetInstanceInformation();
                 Assert.Equal("Administration", information.ServiceName);
@@ -61,7 +60,7 @@ namespace BrariVan.Administration.Tests
                 Assert.Same(Implementation(first), Implementation(second));
                 Assert.True(first.IsSelfServiceAutoCreateAllowed());
 
-                first.OnReinit(AdministratorCredentials);
+                first.OnReinit(Credentials);
                 first.OnRelease();
                 first.Dispose();
                 Assert.Throws<AdministrationException>(() => first.IsSelfServiceAutoCreateAllowed());
@@ -77,7 +76,7 @@ namespace BrariVan.Administration.Tests
         [Fact]
         public void ObserverSeesEveryCallAndCanStopIt()
         {
-            using (AdminComponent administration = AdministrationFactory.GetInstance(AdministratorCredentials))
+            using (AdminComponent administration = AdministrationFactory.GetInstance(Credentials))
             {
                 Assert.Equal(0, administration.GetTotalLicenseCount(LicenseTypeValue.Named));
 
@@ -106,7 +105,7 @@ namespace BrariVan.Administration.Tests
             Console.SetError(log);
             try
             {
-                using (AdminComponent administration = AdministrationFactory.GetInstance(AdministratorCredentials))
+                using (AdminComponent administration = AdministrationFactory.GetInstance(Credentials))
                 {
                     foreach (LicenseTypeValue value in new[] { LicenseTypeValue.Named, LicenseTypeValue.Concurrent, LicenseTypeValue.EndUser, LicenseTypeValue.Demo })
                     {

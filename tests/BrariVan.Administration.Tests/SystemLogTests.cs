@@ -7,14 +7,13 @@ using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.SystemLog;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class SystemLogTests
     {
-        private static readonly SecurityCredentials Credentials = new SecurityCredentials("Test Administrator", true);
-
         [Fact]
         public void MessagesAreStoredAndReadBack()
         {

@@ -5,14 +5,13 @@ using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using Xunit;
+using static BrariVan.Administration.Tests.TestSession;
 using AdminComponent = BrariVan.Business.Administration.Administration;
 
 namespace BrariVan.Administration.Tests
 {
     public class TechnicianAccessTests
     {
-        private static readonly SecurityCredentials Credentials = new SecurityCredentials("Test Administrator", true);
-
         private static Technician StoreTechnician(AdminComponent admin, DBSession session, string name)
         {
             Technician technician = new Technician();
