@@ -31,7 +31,7 @@ namespace BrariVan.Stubs.Ldap
         public string GetValue(string name)
         {
             List<string> values;
-            return name != null && _attributes.TryGetValue(name, out values) ? values[0] : null;
+            return _attributes.TryGetValue(name, out values) ? values[0] : null;
         }
 
         public IList<string> GetValues(string name)

@@ -17,8 +17,9 @@ namespace BrariVan.Stubs.Ldap
         public static LdapFilter Parse(string text)
         {
             int position = 0;
-            LdapFilter filter = ParseFilter(text.Trim(), ref position);
-            if (position != text.Trim().Length)
+            text = text.Trim();
+            LdapFilter filter = ParseFilter(text, ref position);
+            if (position != text.Length)
                 throw new FormatException("Bad LDAP filter: " + text);
             return filter;
         }

@@ -130,12 +130,13 @@ namespace BrariVan.Stubs.Ldap
                 int colon = line.IndexOf(':');
                 string name = line.Substring(0, colon).Trim();
                 string value = line.Substring(colon + 1).Trim();
-                if (current == null)
+                // An entry starts with its dn line; lines outside an entry (version) are not attributes.
+                if (string.Equals(name, "dn", StringComparison.OrdinalIgnoreCase))
                 {
                     current = new LdapEntry(value);
                     entries.Add(current);
                 }
-                else
+                else if (current != null)
                 {
                     current.Add(name, value);
                 }

@@ -1,9 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Text;
+using BrariVan.Business.Administration.BasicAdministrationImpl;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.Configuration;
 using BrariVan.Core.DataAccess;
@@ -150,21 +150,16 @@ namespace BrariVan.Core.DirectoryImporter
 
         private static void ValidateFields(DirectoryLocation location, Type entityType, ImportFieldCollection fields)
         {
-            HashSet<string> columns = new HashSet<string>();
+            Dictionary<string, MappedProperty> columns;
             using (BrariVan.Core.DataAccess.DataAccess db = DataAccessFactory.GetInstance())
             {
-                foreach (DictionaryEntry de in db.GetMappedClass(entityType.FullName).MappedProperties)
-                {
-                    MappedProperty property = (MappedProperty)de.Value;
-                    if (property.Columns != null && property.Columns.Count > 0)
-                        columns.Add(property.Columns[0].ToString());
-                }
+                columns = EntityImporter.BuildFieldsMap(db.GetMappedClass(entityType.FullName));
             }
 
             bool hasKeyField = false;
             foreach (ImportField field in fields)
             {
-                field.IsMappingValid = field.ColumnName != null && columns.Contains(field.ColumnName) &&
+                field.IsMappingValid = field.ColumnName != null && columns.ContainsKey(field.ColumnName) &&
                                        ValueUtility.IsNotEmptyOrNullString(field.AttributeName);
                 hasKeyField |= field.IsKeyField && field.IsMappingValid;
             }

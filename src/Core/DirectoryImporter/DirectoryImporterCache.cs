@@ -1,9 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
 using BrariVan.Business.Administration;
+using BrariVan.Business.Administration.BasicAdministrationImpl;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.Credential;
@@ -20,7 +20,7 @@ namespace BrariVan.Core.DirectoryImporter
     public class DirectoryImporterCache : IDisposable
     {
         private readonly SecurityCredentials _credentials;
-        private readonly Dictionary<Type, Dictionary<string, string>> _propertyNames = new Dictionary<Type, Dictionary<string, string>>();
+        private readonly Dictionary<Type, Dictionary<string, MappedProperty>> _fieldMaps = new Dictionary<Type, Dictionary<string, MappedProperty>>();
 
         private readonly Dictionary<string, IBOMObjectWithId> _userMap = NewMap();
         private readonly Dictionary<string, IBOMObjectWithId> _userSidMap = NewMap();
@@ -111,20 +111,7 @@ namespace BrariVan.Core.DirectoryImporter
 
                     foreach (DepartmentInfo info in DepartmentDAO.Instance().GetAllInfos(session))
                         _departmentMap[info.Name] = info;
-                }
-            }
-            finally
-            {
-                session.Close();
-            }
 
-            // The default policy comes from a session of its own: the technicians the importers add to it are then
-            // not reachable from the cached technicians, so re-attaching one of those never takes them along.
-            session = DBSession.OpenNew(_credentials);
-            try
-            {
-                using (session = session.Connect())
-                {
                     DefaultPolicy = PolicyDAO.Instance().GetDefault(session);
                 }
             }
@@ -163,14 +150,15 @@ namespace BrariVan.Core.DirectoryImporter
         /// </summary>
         public string BuildKey(Type entityType, IBOMObjectWithId entity, ImportFieldCollection keyFields)
         {
-            Dictionary<string, string> propertyNames = GetPropertyNames(entityType);
+            Dictionary<string, MappedProperty> fieldMap = GetFieldMap(entityType);
             StringBuilder builder = new StringBuilder();
             foreach (ImportField field in keyFields)
             {
-                string name;
-                if (field.ColumnName == null || !propertyNames.TryGetValue(field.ColumnName, out name))
+                MappedProperty mapped;
+                if (field.ColumnName == null || !fieldMap.TryGetValue(field.ColumnName, out mapped))
                     continue;
 
+                string name = mapped.Name;
                 PropertyInfo property = entityType.GetProperty(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
                 object value = property == null ? null : property.GetValue(entity, null);
                 string text = value == null ? null : value.ToString().Trim();
@@ -182,37 +170,21 @@ namespace BrariVan.Core.DirectoryImporter
 
         public void Dispose()
         {
-            _userMap.Clear();
-            _userSidMap.Clear();
-            _technicianMap.Clear();
-            _technicianSidMap.Clear();
-            _technicianNameMap.Clear();
-            _userNTLoginMap.Clear();
-            _internalLoginMap.Clear();
-            _locationMap.Clear();
-            _departmentMap.Clear();
-            DefaultPolicy = null;
         }
 
-        private Dictionary<string, string> GetPropertyNames(Type entityType)
+        private Dictionary<string, MappedProperty> GetFieldMap(Type entityType)
         {
-            // Column (first column of a mapped property) to property name, as EntityImporter.BuildFieldsMap.
-            Dictionary<string, string> names;
-            if (!_propertyNames.TryGetValue(entityType, out names))
+            // Column (first column of a mapped property) to property, as the importers map them.
+            Dictionary<string, MappedProperty> fieldMap;
+            if (!_fieldMaps.TryGetValue(entityType, out fieldMap))
             {
-                names = new Dictionary<string, string>();
                 using (BrariVan.Core.DataAccess.DataAccess db = DataAccessFactory.GetInstance())
                 {
-                    foreach (DictionaryEntry de in db.GetMappedClass(entityType.FullName).MappedProperties)
-                    {
-                        MappedProperty property = (MappedProperty)de.Value;
-                        if (property.Columns != null && property.Columns.Count > 0)
-                            names[property.Columns[0].ToString()] = property.Name;
-                    }
+                    fieldMap = EntityImporter.BuildFieldsMap(db.GetMappedClass(entityType.FullName));
                 }
-                _propertyNames[entityType] = names;
+                _fieldMaps[entityType] = fieldMap;
             }
-            return names;
+            return fieldMap;
         }
 
         private static void CopyKeyFields(ImportFieldCollection fields, ImportFieldCollection keyFields)

@@ -35,7 +35,6 @@ namespace BrariVan.Core.DirectoryImporter
         /// </summary>
         public void Import()
         {
-            _results.Clear();
             if (_filter != null)
             {
                 Deliver(Search(_filter, ItemType.Computer, LicenseAllocationType.NoAllocation));
@@ -50,12 +49,12 @@ namespace BrariVan.Core.DirectoryImporter
         /// The reader's own part of an object's key, appended to the importer's key. This reader adds nothing, so
         /// entries with the same key-field values are the same entry.
         /// </summary>
-        public virtual string BuildKey(DirectoryObject o)
+        public string BuildKey(DirectoryObject o)
         {
             return string.Empty;
         }
 
-        public virtual void Dispose()
+        public void Dispose()
         {
         }
 
