@@ -72,11 +72,8 @@ namespace BrariVan.Administration.Tests
                 // Without a style sheet no query runs: a null session would fail any query.
                 Assert.Equal(string.Empty, admin.GetPreviewReport(null, "PreviewReports", "Administration", "User", "Missing" + first + ".xsl", 1));
             }
-        }
 
-        [Fact]
-        public void SystemLanguageParsesToItsLanguagePreference()
-        {
+            // The configured system language gives its language preference (user import stores it on new users).
             LanguagePreference preference = LanguagePreference.German;
             Assert.True(LanguagePreferenceHelper.TryParseCultureName(Localization.ConfigurationManager.SystemLanguageConfiguration.SystemLanguage.CultureName, ref preference));
             Assert.Equal(LanguagePreference.English, preference);

@@ -71,7 +71,7 @@ namespace BrariVan.Administration.Tests
                 department.Number = tag;
                 int deptBeta = (int)admin.CreateDepartment(session, department);
                 Location location = new Location();
-                location.Name = "Alpha " + tag;
+                location.Name = "Alpha ÉTAGE " + tag;
                 int locAlpha = (int)admin.CreateLocation(session, location);
                 location = new Location();
                 location.Name = "Beta " + tag;
@@ -84,6 +84,8 @@ namespace BrariVan.Administration.Tests
 
                 CheckSearch(t => admin.SearchDepartments(session, t), h => admin.GetDepartmentSearchResults(session, h), tag, deptAlpha, deptBeta);
                 CheckSearch(t => admin.SearchLocations(session, t), h => admin.GetLocationSearchResults(session, h), tag, locAlpha, locBeta);
+                // Case is ignored beyond ASCII too.
+                Assert.Equal(new[] { locAlpha }, Keys(Results(admin.SearchLocations(session, "étage " + tag), h => admin.GetLocationSearchResults(session, h))));
                 CheckSearch(t => admin.SearchUsers(session, t), h => admin.GetUserSearchResults(session, h), tag, userAlpha, userBeta);
                 CheckSearch(t => admin.SearchTechnicians(session, t), h => admin.GetTechnicianSearchResults(Credentials, h), tag, techAlpha, techBeta);
 

@@ -13,11 +13,6 @@ namespace BrariVan.Core.Configuration
         /// </summary>
         public ConfigurationSection GetRootSection(ConfigurationLocator locator, ConfigurationContentType contentType)
         {
-            if (contentType != ConfigurationContentType.Binary)
-            {
-                throw new NotSupportedException("Only binary configuration content is read through a locator.");
-            }
-
             ConfigurationSection section = null;
             if (File.Exists(locator.Path))
             {

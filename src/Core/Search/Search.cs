@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using System.Text;
 using BrariVan.Core.Configuration;
 using BrariVan.Core.Credential;
@@ -58,7 +59,7 @@ namespace BrariVan.Core.Search
         {
             ConfigurationSection section = RampComponentConfiguration.GetComponentConfiguration("Search").GetSubsection(searchName, true);
             string keyColumn = section.GetStringParameterValue("KeyColumn", true);
-            string[] columns = section.GetStringParameterValue("Columns", true).Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string columns = section.GetStringParameterValue("Columns", true);
             string[] terms = searchTerms.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 
             List<int> keys = new List<int>();
@@ -68,23 +69,17 @@ namespace BrariVan.Core.Search
                 using (session.Connect())
                 using (DbCommand command = session.Context.Database.GetDbConnection().CreateCommand())
                 {
-                    StringBuilder sql = new StringBuilder("SELECT " + keyColumn + " FROM " + section.GetStringParameterValue("Table", true));
-                    for (int i = 0; i < terms.Length; i++)
-                    {
-                        sql.Append(i == 0 ? " WHERE (" : " AND (");
-                        for (int j = 0; j < columns.Length; j++)
-                        {
-                            sql.Append(j == 0 ? "" : " OR ").Append("instr(lower(" + columns[j] + "), @p" + i + ") > 0");
-                        }
-                        sql.Append(")");
-                        AddParameter(command, "@p" + i, terms[i].ToLowerInvariant());
-                    }
-                    command.CommandText = sql.ToString();
+                    // The terms are matched here rather than in SQL: SQLite's lower() changes ASCII letters only.
+                    command.CommandText = "SELECT " + keyColumn + ", " + columns + " FROM " + section.GetStringParameterValue("Table", true);
                     using (DbDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())
                         {
-                            keys.Add(Convert.ToInt32(reader.GetValue(0)));
+                            if (terms.All(term => Enumerable.Range(1, reader.FieldCount - 1)
+                                .Any(i => Convert.ToString(reader.GetValue(i)).Contains(term, StringComparison.OrdinalIgnoreCase))))
+                            {
+                                keys.Add(Convert.ToInt32(reader.GetValue(0)));
+                            }
                         }
                     }
                 }

@@ -14,8 +14,6 @@ namespace BrariVan.Core.Search
     {
         private readonly SecurityCredentials _credentials;
         private string _searchName;
-        private string _searchTerms;
-        private volatile bool _isCompleted;
         private volatile List<int> _results;
 
         public SearchHandler(SecurityCredentials credentials)
@@ -28,7 +26,6 @@ namespace BrariVan.Core.Search
         /// </summary>
         public string SearchName
         {
-            get { return _searchName; }
             set { _searchName = value; }
         }
 
@@ -37,12 +34,8 @@ namespace BrariVan.Core.Search
         /// </summary>
         public string SearchTerms
         {
-            get { return _searchTerms; }
             set
             {
-                _searchTerms = value;
-                _isCompleted = false;
-                _results = null;
                 string searchName = _searchName;
                 Task.Run(delegate { Run(searchName, value); });
             }
@@ -50,7 +43,7 @@ namespace BrariVan.Core.Search
 
         public bool IsCompleted
         {
-            get { return _isCompleted; }
+            get { return _results != null; }
         }
 
         /// <summary>
@@ -63,21 +56,18 @@ namespace BrariVan.Core.Search
 
         private void Run(string searchName, string searchTerms)
         {
-            List<int> results;
             try
             {
                 using (Search search = SearchFactory.GetInstance(_credentials))
                 {
-                    results = search.Find(searchName, searchTerms);
+                    _results = search.Find(searchName, searchTerms);
                 }
             }
             catch (Exception e)
             {
                 Log.Error(e, "Search {0} failed", searchName);
-                results = new List<int>();
+                _results = new List<int>();
             }
-            _results = results;
-            _isCompleted = true;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
-using BrariVan.Core.DAO.SystemLog;
 using BrariVan.Core.DataAccess;
 
 namespace BrariVan.Core.SystemLog
@@ -46,11 +45,8 @@ namespace BrariVan.Core.SystemLog
             DBSession session = DBSession.OpenNew(Credentials);
             try
             {
-                using (session.Connect())
-                {
-                    SystemLogMessageDAO.Instance().Create(session, message);
-                    session.SaveChanges();
-                }
+                session.Context.Add(message);
+                session.SaveChanges();
             }
             finally
             {
