@@ -3,7 +3,6 @@ using System.Linq;
 
 using BrariVan.Business.Administration;
 using BrariVan.Core.BOM.Common;
-using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using Xunit;
 using static BrariVan.Administration.Tests.TestSession;
@@ -71,7 +70,6 @@ namespace BrariVan.Administration.Tests
                     BaseAttachment attachment = new BaseAttachment();
                     attachment.OwnerTypeId = ownerOfRecord[0];
                     attachment.OwnerId = ownerOfRecord[1];
-                    attachment.Name = "file.txt";
                     session.Context.Add(attachment);
                 }
                 session.SaveChanges();

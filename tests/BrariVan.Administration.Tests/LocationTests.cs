@@ -1,8 +1,6 @@
 using System;
 
-using BrariVan.Business.Administration;
 using BrariVan.Core.BOM.Administration;
-using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using Xunit;
 using static BrariVan.Administration.Tests.TestSession;

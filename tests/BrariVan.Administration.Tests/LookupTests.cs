@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-using BrariVan.Business.Administration;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
-using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using Xunit;
 using static BrariVan.Administration.Tests.TestSession;
@@ -135,7 +133,6 @@ namespace BrariVan.Administration.Tests
         {
             Announcement announcement = new Announcement();
             announcement.Subject = subject;
-            announcement.Text = "Text";
             announcement.Date = date;
             announcement.ShowInSelfService = showInSelfService;
             return announcement;

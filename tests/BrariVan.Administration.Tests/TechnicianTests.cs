@@ -83,6 +83,22 @@ namespace BrariVan.Administration.Tests
                 Assert.Contains(stored, admin.FindTechniciansWithEmail(session));
             });
 
+            // A technician read in an earlier session is stored again: the technicians of its policy that came
+            // along hold their own licence-type instances.
+            TechnicianCollection all = null;
+            InSession(delegate(AdminComponent admin, DBSession session) { all = admin.GetAllTechnicians(session); });
+            Technician loaded = all.Single(t => t.Id == technician.Id);
+            loaded.Title = "Changed " + tag;
+            InSession(delegate(AdminComponent admin, DBSession session)
+            {
+                admin.PersistTechnician(session, loaded, LicenseTypeValue.Demo);
+                session.SaveChanges();
+            });
+            InSession(delegate(AdminComponent admin, DBSession session)
+            {
+                Assert.Equal(loaded.Title, admin.GetTechnician(session, (object)technician.Id).Title);
+            });
+
             using (AdminComponent admin = AdministrationFactory.GetInstance(Credentials))
             {
                 Assert.True(admin.IsDuplicateTechnicianName(technician.Name, 0));
@@ -145,7 +161,7 @@ namespace BrariVan.Administration.Tests
             {
                 Technician stored = admin.GetTechnician(session, (object)technician.Id);
                 Assert.False(admin.IsTechnicianLoggedIn(session, stored));
-                session.Context.Add(new UserSession { TechnicianId = technician.Id, LoginTime = DateTime.Now });
+                session.Context.Add(new UserSession { TechnicianId = technician.Id });
                 session.SaveChanges();
                 Assert.True(admin.IsTechnicianLoggedIn(session, stored));
                 Assert.Contains(stored, admin.GetAllLoggedInTechnicians(session));
@@ -198,8 +214,8 @@ namespace BrariVan.Administration.Tests
                 InSession(delegate(AdminComponent a, DBSession session)
                 {
                     a.PersistUser(session, user);
-                    session.Context.Add(new UserSession { TechnicianId = concurrent.Id, LoginTime = DateTime.Now });
-                    session.Context.Add(new UserSession { TechnicianId = named.Id, LoginTime = DateTime.Now });
+                    session.Context.Add(new UserSession { TechnicianId = concurrent.Id });
+                    session.Context.Add(new UserSession { TechnicianId = named.Id });
                     session.SaveChanges();
                 });
 

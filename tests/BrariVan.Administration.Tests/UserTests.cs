@@ -6,7 +6,6 @@ using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.ChangeManagement;
 using BrariVan.Core.BOM.Inventory;
-using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using Microsoft.EntityFrameworkCore;
 using Xunit;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.ChangeManagement;
-using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 
 namespace BrariVan.Business.ChangeManagement
@@ -12,13 +11,6 @@ namespace BrariVan.Business.ChangeManagement
     /// </summary>
     public class ChangeManagement : IDisposable
     {
-        private readonly SecurityCredentials _credentials;
-
-        internal ChangeManagement(SecurityCredentials credentials)
-        {
-            _credentials = credentials;
-        }
-
         /// <summary>
         /// True when a change management policy names the user as a reviewer.
         /// </summary>

@@ -9,7 +9,7 @@ namespace BrariVan.Business.ChangeManagement
     {
         public static ChangeManagement GetInstance(SecurityCredentials credentials)
         {
-            return new ChangeManagement(credentials);
+            return new ChangeManagement();
         }
     }
 }

@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using BrariVan.Core.BOM.Administration;
+using BrariVan.Core.BOM.Common;
+using BrariVan.Core.BOM.Inventory;
+using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Configuration;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
@@ -9,12 +12,11 @@ using Microsoft.EntityFrameworkCore;
 namespace BrariVan.Core.DataAccess
 {
     /// <summary>
-    /// The EF Core context over the SQLite database. Every entity is mapped by its own IEntityTypeConfiguration.
+    /// The EF Core context over the SQLite database. An entity whose table or columns have names the code spells out
+    /// is mapped by its own IEntityTypeConfiguration; the others by convention (table named after the type, key Id).
     /// </summary>
     internal sealed class AdministrationContext : DbContext
     {
-        private const string DefaultConnectionString = "Data Source=BrariVan.db";
-
         private static readonly object InitializeLock = new object();
         private static bool _initialized;
         private static string _connectionString;
@@ -33,8 +35,10 @@ namespace BrariVan.Core.DataAccess
             {
                 if (!_initialized)
                 {
-                    context.Database.EnsureCreated();
-                    Seed(context);
+                    if (context.Database.EnsureCreated())
+                    {
+                        Seed(context);
+                    }
                     _initialized = true;
                 }
             }
@@ -49,6 +53,26 @@ namespace BrariVan.Core.DataAccess
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
             modelBuilder.ApplyConfigurationsFromAssembly(typeof(AdministrationContext).Assembly);
+            modelBuilder.Entity<Announcement>();
+            modelBuilder.Entity<DepartmentNumber>();
+            modelBuilder.Entity<LicenseType>();
+            modelBuilder.Entity<Network>();
+            modelBuilder.Entity<Priority>();
+            modelBuilder.Entity<UserLookup1>();
+            modelBuilder.Entity<UserLookup2>();
+            modelBuilder.Entity<UserLookup3>();
+            modelBuilder.Entity<UserLookup4>();
+            modelBuilder.Entity<UserLookup5>();
+            modelBuilder.Entity<UserLookup6>();
+            modelBuilder.Entity<UserLookup7>();
+            modelBuilder.Entity<UserLookup8>();
+            modelBuilder.Entity<UserSession>();
+            modelBuilder.Entity<Vendor>();
+            modelBuilder.Entity<BaseAttachment>();
+            modelBuilder.Entity<GridView>();
+            modelBuilder.Entity<GuidedTaskLog>();
+            modelBuilder.Entity<Asset>();
+            modelBuilder.Entity<SystemLogMessage>();
         }
 
         private static string ConnectionString
@@ -58,8 +82,7 @@ namespace BrariVan.Core.DataAccess
                 if (_connectionString == null)
                 {
                     ConfigurationSection section = RampComponentConfiguration.GetComponentConfiguration("DataAccess");
-                    string value = section == null ? null : section.GetStringParameterValue("ConnectionString", false);
-                    SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder(value ?? DefaultConnectionString);
+                    SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder(section.GetStringParameterValue("ConnectionString", true));
                     if (!Path.IsPathRooted(builder.DataSource))
                     {
                         builder.DataSource = Path.Combine(AppContext.BaseDirectory, builder.DataSource);
@@ -70,23 +93,20 @@ namespace BrariVan.Core.DataAccess
             }
         }
 
+        /// <summary>
+        /// The seed rows of a new database: one licence type per value and the public default policy.
+        /// </summary>
         private static void Seed(AdministrationContext context)
         {
             foreach (LicenseTypeValue value in Enum.GetValues(typeof(LicenseTypeValue)).Cast<LicenseTypeValue>().Distinct())
             {
-                if (!context.Set<LicenseType>().Any(l => l.Value == value))
-                {
-                    context.Add(new LicenseType(value));
-                }
+                context.Add(new LicenseType(value));
             }
-            if (!context.Set<Policy>().Any(p => p.IsDefault))
-            {
-                Policy policy = new Policy();
-                policy.Name = "Default";
-                policy.IsPublic = true;
-                policy.IsDefault = true;
-                context.Add(policy);
-            }
+            Policy policy = new Policy();
+            policy.Name = "Default";
+            policy.IsPublic = true;
+            policy.IsDefault = true;
+            context.Add(policy);
             context.SaveChanges();
         }
     }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using BrariVan.Core.Credential;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Storage;
 
@@ -20,7 +19,6 @@ namespace BrariVan.Core.DataAccess
         private readonly string _lockIdentifier = Guid.NewGuid().ToString();
         private AdministrationContext _context;
         private bool _isConnected;
-        private bool _closed;
 
         private DBSession(SecurityCredentials credentials)
         {
@@ -57,10 +55,6 @@ namespace BrariVan.Core.DataAccess
         {
             get
             {
-                if (_closed)
-                {
-                    throw new ObjectDisposedException("DBSession");
-                }
                 if (_context == null)
                 {
                     _context = AdministrationContext.Create();
@@ -87,7 +81,7 @@ namespace BrariVan.Core.DataAccess
         /// </summary>
         public void Disconnect()
         {
-            if (_isConnected && _context != null)
+            if (_isConnected)
             {
                 _context.Database.CloseConnection();
             }
@@ -130,7 +124,6 @@ namespace BrariVan.Core.DataAccess
                 _context.Dispose();
                 _context = null;
             }
-            _closed = true;
         }
 
         /// <summary>

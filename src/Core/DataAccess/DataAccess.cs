@@ -17,8 +17,6 @@ namespace BrariVan.Core.DataAccess
     /// </summary>
     public class DataAccess : IDisposable
     {
-        private static readonly MethodInfo LoadMethod = typeof(DataAccess).GetMethod("Load", BindingFlags.NonPublic | BindingFlags.Static);
-
         /// <summary>
         /// Runs the SQL statement as given, in the session's transaction; returns the number of rows changed.
         /// </summary>
@@ -37,7 +35,7 @@ namespace BrariVan.Core.DataAccess
             int key = Convert.ToInt32(id);
             if (!typeof(BOMInfo).IsAssignableFrom(type))
             {
-                return LoadMethod.MakeGenericMethod(type).Invoke(null, new object[] { session, key });
+                return session.Context.Find(type, key);
             }
 
             foreach (ConstructorInfo constructor in type.GetConstructors())
@@ -161,11 +159,6 @@ namespace BrariVan.Core.DataAccess
 
         public void Dispose()
         {
-        }
-
-        private static T Load<T>(DBSession session, int id) where T : BOMObject
-        {
-            return session.Context.Set<T>().FirstOrDefault(e => e.Id == id);
         }
 
         private static DataTable ReadTable(DbDataReader reader, string tableName)

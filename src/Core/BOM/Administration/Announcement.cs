@@ -13,11 +13,6 @@ namespace BrariVan.Core.BOM.Administration
         public string Subject { get; set; }
 
         /// <summary>
-        /// The announcement text.
-        /// </summary>
-        public string Text { get; set; }
-
-        /// <summary>
         /// When the announcement was posted.
         /// </summary>
         public DateTime Date { get; set; }

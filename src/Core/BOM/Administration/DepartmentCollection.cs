@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class DepartmentCollection : BOMCollection<Department>
     {
-        public DepartmentCollection()
-        {
-        }
-
-        public DepartmentCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -8,13 +8,15 @@ namespace BrariVan.Core.BOM.Administration
         /// <summary>
         /// The number (text).
         /// </summary>
-        public string Number { get; private set; }
+        public string Number
+        {
+            get { return Name; }
+        }
 
         public DepartmentNumberInfo(DepartmentNumber entity)
         {
             Id = entity.Id;
             Name = entity.Number;
-            Number = entity.Number;
         }
     }
 }

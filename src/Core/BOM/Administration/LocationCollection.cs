@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class LocationCollection : BOMCollection<Location>
     {
-        public LocationCollection()
-        {
-        }
-
-        public LocationCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class LocationInfoCollection : BOMCollection<LocationInfo>
     {
-        public LocationInfoCollection()
-        {
-        }
-
-        public LocationInfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class PolicyInfoCollection : BOMCollection<PolicyInfo>
     {
-        public PolicyInfoCollection()
-        {
-        }
-
-        public PolicyInfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

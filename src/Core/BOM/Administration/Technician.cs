@@ -19,7 +19,6 @@ namespace BrariVan.Core.BOM.Administration
         private string _domainUser;
         private string _sid;
         private string _textMessageEmailAddress;
-        private int _textMessageMaxLength;
         private LicenseType _licenseType;
         private readonly TextMessage _textMessage;
 
@@ -91,6 +90,6 @@ namespace BrariVan.Core.BOM.Administration
 
         internal string TextMessageEmailAddress { get { return _textMessageEmailAddress; } set { _textMessageEmailAddress = value; } }
 
-        internal int TextMessageMaxLength { get { return _textMessageMaxLength; } set { _textMessageMaxLength = value; } }
+        internal int TextMessageMaxLength { get; set; }
     }
 }

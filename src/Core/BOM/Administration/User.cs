@@ -25,9 +25,6 @@ namespace BrariVan.Core.BOM.Administration
         private string _nTAccount;
         private string _sid;
         private bool _selfServiceIsLicensed;
-        private bool _mustChangePassword;
-        private bool _cannotChangePassword;
-        private AuthorizationType _authorizationType;
         private readonly SelfService _selfService;
 
         public User()
@@ -92,11 +89,11 @@ namespace BrariVan.Core.BOM.Administration
 
         internal bool SelfServiceIsLicensed { get { return _selfServiceIsLicensed; } set { _selfServiceIsLicensed = value; } }
 
-        internal bool MustChangePassword { get { return _mustChangePassword; } set { _mustChangePassword = value; } }
+        internal bool MustChangePassword { get; set; }
 
-        internal bool CannotChangePassword { get { return _cannotChangePassword; } set { _cannotChangePassword = value; } }
+        internal bool CannotChangePassword { get; set; }
 
-        internal AuthorizationType AuthorizationType { get { return _authorizationType; } set { _authorizationType = value; } }
+        internal AuthorizationType AuthorizationType { get; set; }
 
         /// <summary>
         /// The assets assigned to this user.

@@ -35,7 +35,7 @@ namespace BrariVan.Core.BOM.Administration
             builder.Property(e => e.AuthorizationType).HasColumnName("AUTH_TYPE");
             builder.Ignore(e => e.SelfService);
             builder.Ignore(e => e.WasLocked);
-            builder.HasMany(e => e.Assets).WithOne(a => a.User).HasForeignKey(a => a.UserId).OnDelete(DeleteBehavior.SetNull);
+            builder.HasMany(e => e.Assets).WithOne().HasForeignKey(a => a.UserId).OnDelete(DeleteBehavior.SetNull);
         }
     }
 }

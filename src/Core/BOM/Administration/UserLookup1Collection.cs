@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup1Collection : BOMCollection<UserLookup1>
     {
-        public UserLookup1Collection()
-        {
-        }
-
-        public UserLookup1Collection(IList items) : base(items)
-        {
-        }
     }
 }

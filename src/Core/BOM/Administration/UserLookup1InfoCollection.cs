@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup1InfoCollection : BOMCollection<UserLookup1Info>
     {
-        public UserLookup1InfoCollection()
-        {
-        }
-
-        public UserLookup1InfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup2Collection : BOMCollection<UserLookup2>
     {
-        public UserLookup2Collection()
-        {
-        }
-
-        public UserLookup2Collection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup2InfoCollection : BOMCollection<UserLookup2Info>
     {
-        public UserLookup2InfoCollection()
-        {
-        }
-
-        public UserLookup2InfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

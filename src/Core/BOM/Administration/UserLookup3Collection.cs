@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup3Collection : BOMCollection<UserLookup3>
     {
-        public UserLookup3Collection()
-        {
-        }
-
-        public UserLookup3Collection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup3InfoCollection : BOMCollection<UserLookup3Info>
     {
-        public UserLookup3InfoCollection()
-        {
-        }
-
-        public UserLookup3InfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup4Collection : BOMCollection<UserLookup4>
     {
-        public UserLookup4Collection()
-        {
-        }
-
-        public UserLookup4Collection(IList items) : base(items)
-        {
-        }
     }
 }

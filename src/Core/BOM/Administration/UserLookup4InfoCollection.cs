@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup4InfoCollection : BOMCollection<UserLookup4Info>
     {
-        public UserLookup4InfoCollection()
-        {
-        }
-
-        public UserLookup4InfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup5Collection : BOMCollection<UserLookup5>
     {
-        public UserLookup5Collection()
-        {
-        }
-
-        public UserLookup5Collection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup5InfoCollection : BOMCollection<UserLookup5Info>
     {
-        public UserLookup5InfoCollection()
-        {
-        }
-
-        public UserLookup5InfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup6Collection : BOMCollection<UserLookup6>
     {
-        public UserLookup6Collection()
-        {
-        }
-
-        public UserLookup6Collection(IList items) : base(items)
-        {
-        }
     }
 }

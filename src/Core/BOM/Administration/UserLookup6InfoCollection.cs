@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup6InfoCollection : BOMCollection<UserLookup6Info>
     {
-        public UserLookup6InfoCollection()
-        {
-        }
-
-        public UserLookup6InfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

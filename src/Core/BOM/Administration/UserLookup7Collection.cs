@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup7Collection : BOMCollection<UserLookup7>
     {
-        public UserLookup7Collection()
-        {
-        }
-
-        public UserLookup7Collection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup7InfoCollection : BOMCollection<UserLookup7Info>
     {
-        public UserLookup7InfoCollection()
-        {
-        }
-
-        public UserLookup7InfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

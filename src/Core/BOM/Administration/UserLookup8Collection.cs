@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup8Collection : BOMCollection<UserLookup8>
     {
-        public UserLookup8Collection()
-        {
-        }
-
-        public UserLookup8Collection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public class UserLookup8InfoCollection : BOMCollection<UserLookup8Info>
     {
-        public UserLookup8InfoCollection()
-        {
-        }
-
-        public UserLookup8InfoCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
@@ -8,7 +6,5 @@ namespace BrariVan.Core.BOM.Administration
     public class UserSession : BOMObject
     {
         public int TechnicianId { get; set; }
-
-        public DateTime LoginTime { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace BrariVan.Core.BOM.Administration
         {
             Id = entity.Id;
             Name = entity.FullName;
-            Assets = new AssetCollection(entity.Assets);
+            Assets = entity.Assets;
         }
 
         public AssetCollection Assets { get; private set; }

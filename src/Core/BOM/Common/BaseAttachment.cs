@@ -14,10 +14,5 @@ namespace BrariVan.Core.BOM.Common
         /// The id of the owning record.
         /// </summary>
         public int OwnerId { get; set; }
-
-        /// <summary>
-        /// The attachment (file) name.
-        /// </summary>
-        public string Name { get; set; }
     }
 }

@@ -1,5 +1,3 @@
-using BrariVan.Core.BOM.Administration;
-
 namespace BrariVan.Core.BOM.Inventory
 {
     /// <summary>
@@ -10,7 +8,5 @@ namespace BrariVan.Core.BOM.Inventory
         public string Name { get; set; }
 
         public int? UserId { get; set; }
-
-        public User User { get; set; }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace BrariVan.Core.BOM.Inventory
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace BrariVan.Core.BOM.Inventory
     /// </summary>
     public class AssetCollection : BOMCollection<Asset>
     {
-        public AssetCollection()
-        {
-        }
-
-        public AssetCollection(IList items) : base(items)
-        {
-        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Linq;
 
 using BrariVan.Core.BOM.Administration;
@@ -10,53 +9,14 @@ namespace BrariVan.Core.DAO.Administration
     /// <summary>
     /// Reads and writes <see cref="Announcement"/> records.
     /// </summary>
-    public sealed class AnnouncementDAO
+    public sealed class AnnouncementDAO : EntityDAO<AnnouncementDAO, Announcement>
     {
-        private static readonly AnnouncementDAO _instance = new AnnouncementDAO();
-
-        public static AnnouncementDAO Instance()
-        {
-            return _instance;
-        }
-
-        /// <summary>
-        /// Inserts the announcement at once (in the session's transaction) and returns its new id.
-        /// </summary>
-        public object Create(DBSession session, Announcement o)
-        {
-            session.BeginWork();
-            session.Context.Add(o);
-            session.Context.SaveChanges();
-            return o.Id;
-        }
-
-        /// <summary>
-        /// Adds a new announcement or marks a stored one as changed; written by SaveChanges.
-        /// </summary>
-        public void Persist(DBSession session, Announcement o)
-        {
-            session.Context.Update(o);
-        }
-
-        /// <summary>
-        /// Marks the announcement for deletion; written by SaveChanges.
-        /// </summary>
-        public void Delete(DBSession session, Announcement o)
-        {
-            session.Context.Remove(o);
-        }
-
-        public Announcement Retrieve(DBSession session, object id)
-        {
-            return session.Context.Set<Announcement>().Find(System.Convert.ToInt32(id));
-        }
-
         /// <summary>
         /// Every announcement, newest first.
         /// </summary>
         public AnnouncementCollection GetAllSorted(DBSession session)
         {
-            return new AnnouncementCollection(session.Context.Set<Announcement>().OrderByDescending(a => a.Date).ToList());
+            return new AnnouncementCollection(Query(session).OrderByDescending(a => a.Date).ToList());
         }
 
         /// <summary>
@@ -64,8 +24,7 @@ namespace BrariVan.Core.DAO.Administration
         /// </summary>
         public AnnouncementCollection GetAllSelfServiceSorted(DBSession session)
         {
-            IList items = session.Context.Set<Announcement>().Where(a => a.ShowInSelfService).OrderByDescending(a => a.Date).ToList();
-            return new AnnouncementCollection(items);
+            return new AnnouncementCollection(Query(session).Where(a => a.ShowInSelfService).OrderByDescending(a => a.Date).ToList());
         }
 
         /// <summary>
@@ -73,7 +32,7 @@ namespace BrariVan.Core.DAO.Administration
         /// </summary>
         public int GetNewAnnouncementCount(DBSession session, DateTime lastCheckDate, DateTime currentDate)
         {
-            return session.Context.Set<Announcement>().Count(a => a.Date > lastCheckDate && a.Date <= currentDate);
+            return Query(session).Count(a => a.Date > lastCheckDate && a.Date <= currentDate);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace BrariVan.Core.DAO.Administration
 
         public PolicyInfoCollection GetAllPublicInfos(DBSession session)
         {
-            return ToInfoCollection(Query(session).Where(p => p.IsPublic).OrderBy(p => p.Id));
+            return ToInfoCollection(GetAllPublic(session));
         }
 
         public Policy GetDefault(DBSession session)
@@ -41,7 +41,7 @@ namespace BrariVan.Core.DAO.Administration
 
         public PolicyInfoCollection GetPolicyInfosByName(DBSession session, string name)
         {
-            return ToInfoCollection(Match(Query(session), NameProperty, name));
+            return ToInfoCollection(FindByName(session, name));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace BrariVan.Core.DAO.Administration
 
         public TechnicianInfoCollection FindInfosByName(DBSession session, string name)
         {
-            return ToInfoCollection(Match(Query(session), "Name", name));
+            return ToInfoCollection(FindByName(session, name));
         }
 
         public TechnicianCollection Get(DBSession session, IdCollection technicianIds)
@@ -38,7 +38,7 @@ namespace BrariVan.Core.DAO.Administration
 
         public TechnicianCollection GetAllByName(DBSession session, string name)
         {
-            return MatchName(session, "Name", name);
+            return FindByName(session, name);
         }
 
         public TechnicianCollection GetAllTechniciansWithEmail(DBSession session)
@@ -90,11 +90,6 @@ namespace BrariVan.Core.DAO.Administration
         public int GetTechnicianLicensedCount(DBSession session, int id, LicenseTypeValue licenseTypeValue)
         {
             return Query(session).Count(t => t.Id == id && t.LicenseType.Value == licenseTypeValue);
-        }
-
-        private static Technician First(TechnicianCollection technicians)
-        {
-            return technicians.Count > 0 ? technicians[0] : null;
         }
     }
 }

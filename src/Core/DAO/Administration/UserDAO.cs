@@ -119,10 +119,5 @@ namespace BrariVan.Core.DAO.Administration
         {
             return LockTable.Unlock(session, typeof(User), o.Id, session.LockIdentifier);
         }
-
-        private static User First(UserCollection users)
-        {
-            return users.Count > 0 ? users[0] : null;
-        }
     }
 }

@@ -23,12 +23,7 @@ namespace BrariVan.Core.DAO.Administration
         public TechnicianCollection GetAllLoggedInTechnicians(DBSession session)
         {
             IQueryable<UserSession> sessions = session.Context.Set<UserSession>();
-            TechnicianCollection technicians = new TechnicianCollection();
-            foreach (Technician technician in session.Context.Set<Technician>().Where(t => sessions.Any(s => s.TechnicianId == t.Id)).OrderBy(t => t.Id))
-            {
-                technicians.Add(technician);
-            }
-            return technicians;
+            return new TechnicianCollection(session.Context.Set<Technician>().Where(t => sessions.Any(s => s.TechnicianId == t.Id)).OrderBy(t => t.Id).ToList());
         }
 
         /// <summary>

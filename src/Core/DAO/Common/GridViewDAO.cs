@@ -10,32 +10,15 @@ namespace BrariVan.Core.DAO.Common
     /// <summary>
     /// Reads and writes <see cref="GridView"/> records.
     /// </summary>
-    public sealed class GridViewDAO
+    public sealed class GridViewDAO : EntityDAO<GridViewDAO, GridView>
     {
-        private static readonly GridViewDAO _instance = new GridViewDAO();
-
-        public static GridViewDAO Instance()
-        {
-            return _instance;
-        }
-
         /// <summary>
         /// Inserts the view at once (in the session's transaction) and returns it as stored.
         /// </summary>
         public GridView CreateAndLoad(DBSession session, GridView o)
         {
-            session.BeginWork();
-            session.Context.Add(o);
-            session.Context.SaveChanges();
-            return session.Context.Set<GridView>().Find(o.Id);
-        }
-
-        /// <summary>
-        /// Marks the view for deletion; written by SaveChanges.
-        /// </summary>
-        public void Delete(DBSession session, GridView o)
-        {
-            session.Context.Remove(o);
+            Create(session, o);
+            return o;
         }
 
         /// <summary>
@@ -43,7 +26,7 @@ namespace BrariVan.Core.DAO.Common
         /// </summary>
         public GridViewCollection FindViews(DBSession session, string gridKey, string type, int? technicianId)
         {
-            IList views = session.Context.Set<GridView>()
+            IList views = Query(session)
                 .Where(g => g.GridKey == gridKey && g.Type == type && g.TechnicianId == technicianId)
                 .OrderBy(g => g.DisplayOrder).ToList();
             return new GridViewCollection(views);
@@ -54,7 +37,7 @@ namespace BrariVan.Core.DAO.Common
         /// </summary>
         public IList Retrieve(DBSession session, IList criteria)
         {
-            return FilterHelper.Apply(session.Context.Set<GridView>(), criteria, null).ToList();
+            return FilterHelper.Apply(Query(session), criteria, null).ToList();
         }
 
         /// <summary>
@@ -62,7 +45,7 @@ namespace BrariVan.Core.DAO.Common
         /// </summary>
         public IList Retrieve(DBSession session, IList criteria, IList orders, int page, int pageSize)
         {
-            IQueryable<GridView> views = FilterHelper.Apply(session.Context.Set<GridView>(), criteria, orders);
+            IQueryable<GridView> views = FilterHelper.Apply(Query(session), criteria, orders);
             return views.Skip((page - 1) * pageSize).Take(pageSize).ToList();
         }
     }
