@@ -34,11 +34,6 @@ namespace BrariVan.Business.Administration
             set { _secureDelegator = value; }
         }
 
-        protected SecurityCredentials Credentials
-        {
-            get { return _credentials; }
-        }
-
         public override AbstractAdministrationObserver Observer
         {
             get { return _observer; }

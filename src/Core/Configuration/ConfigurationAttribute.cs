@@ -5,18 +5,11 @@ namespace BrariVan.Core.Configuration
     /// </summary>
     public class ConfigurationAttribute
     {
-        private readonly string _name;
         private readonly string _value;
 
-        internal ConfigurationAttribute(string name, string value)
+        internal ConfigurationAttribute(string value)
         {
-            _name = name;
             _value = value;
-        }
-
-        public string Name
-        {
-            get { return _name; }
         }
 
         public string Value

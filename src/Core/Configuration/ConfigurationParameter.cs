@@ -29,7 +29,7 @@ namespace BrariVan.Core.Configuration
 
         public ConfigurationAttribute GetAttribute(string name)
         {
-            return _element.HasAttribute(name) ? new ConfigurationAttribute(name, _element.GetAttribute(name)) : null;
+            return _element.HasAttribute(name) ? new ConfigurationAttribute(_element.GetAttribute(name)) : null;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace BrariVan.Framework.ErrorHandling
         }
 
         public BaseException(Exception innerException, Enum errorCode, params object[] arguments)
-            : base(BuildMessage(errorCode, arguments), innerException)
+            : base(BuildMessage(innerException, errorCode, arguments), innerException)
         {
             _errorCode = errorCode;
             _arguments = arguments ?? new object[0];
@@ -32,9 +32,16 @@ namespace BrariVan.Framework.ErrorHandling
             get { return _arguments; }
         }
 
-        private static string BuildMessage(Enum errorCode, object[] arguments)
+        /// <summary>
+        /// The error code and its arguments; without a code, the message of the wrapped exception.
+        /// </summary>
+        private static string BuildMessage(Exception innerException, Enum errorCode, object[] arguments)
         {
-            string message = errorCode == null ? "Error" : errorCode.ToString();
+            if (errorCode == null)
+            {
+                return innerException == null ? "Error" : innerException.Message;
+            }
+            string message = errorCode.ToString();
             if (arguments != null && arguments.Length > 0)
             {
                 message += ": " + string.Join(", ", Array.ConvertAll(arguments, a => Convert.ToString(a)));
