@@ -207,7 +207,10 @@ namespace BrariVan.Administration.Tests
                 Assert.True(admin.IsSelfServiceAutoCreateAllowed());
                 User noLogin = new User();
                 noLogin.FullName = "Auto " + tag;
-                Assert.ThrowsAny<Exception>(() => admin.AutoCreateSelfServiceUser(noLogin));
+                Assert.IsType<ArgumentException>(Assert.Throws<AdministrationException>(() => admin.AutoCreateSelfServiceUser(noLogin)).InnerException);
+                User noName = new User();
+                noName.SelfService.AuthorizationInfo.Internal.UserName = "auto" + tag;
+                Assert.IsType<ArgumentException>(Assert.Throws<AdministrationException>(() => admin.AutoCreateSelfServiceUser(noName)).InnerException);
                 User auto = new User();
                 auto.FullName = "Auto " + tag;
                 auto.SelfService.AuthorizationInfo.Internal.UserName = "auto" + tag;
