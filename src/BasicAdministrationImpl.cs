@@ -558,13 +558,13 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                     }
                 }
 
-                // do not try and operate over the technicians that were not locked for whatever reason.
+                // do not try and operate over the users that were not locked for whatever reason.
                 if (userIdsLocked.Count == 0)
                 {
                     return;
                 }
 
-                UserCollection users = UserDAO.Instance().Get(session, userIds);
+                UserCollection users = UserDAO.Instance().Get(session, userIdsLocked);
                 // Users are detached and re-attached one at a time, so each SaveChanges commits
                 // only that user. A failure on one user leaves the others' changes in place.
                 session.Detach(users);

@@ -164,6 +164,7 @@ namespace BrariVan.Administration.Tests
                     Assert.Empty(notEnough);
                     Assert.Empty(unknown);
                     Assert.False(IsLicensed(u1.Id) || IsLicensed(u3.Id));
+                    Assert.True(IsLicensed(u2.Id));
 
                     IdCollection one = new IdCollection();
                     one.Add(u1.Id);
