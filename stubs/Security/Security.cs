@@ -27,7 +27,7 @@ namespace BrariVan.Core.Security
 
         public bool IsAdministrator(SecurityCredentials credentials)
         {
-            return credentials.IsAdministrator;
+            return credentials != null && credentials.IsAdministrator;
         }
 
         public void Dispose()

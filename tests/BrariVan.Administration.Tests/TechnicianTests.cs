@@ -252,6 +252,7 @@ namespace BrariVan.Administration.Tests
                 Assert.Empty(admin.GetAllTechnicianInfos(notAdmin));
                 Assert.Empty(admin.GetAllLocationInfos(notAdmin));
                 Assert.Empty(admin.GetAllDepartmentInfos(notAdmin));
+                Assert.Empty(admin.GetAllLocationInfos((SecurityCredentials)null));
             }
         }
     }
