@@ -56,8 +56,25 @@ namespace BrariVan.Administration.Tests
             string tag = Guid.NewGuid().ToString("N");
             Technician technician = NewTechnician(tag);
             Technician other = NewTechnician("o" + tag);
+            Policy group = new Policy();
+            group.Name = "Group " + tag;
+            group.IsPublic = true;
+            Technician member = new Technician();
+            member.Name = "Member " + tag;
             InSession(delegate(AdminComponent admin, DBSession session)
             {
+                admin.CreatePolicy(session, group);
+                session.SaveChanges();
+            });
+            InSession(delegate(AdminComponent admin, DBSession session)
+            {
+                admin.GetPolicy(session, group.Name).Technicians.Add(member);
+                admin.PersistTechnician(session, member, LicenseTypeValue.Demo);
+                session.SaveChanges();
+            });
+            InSession(delegate(AdminComponent admin, DBSession session)
+            {
+                Assert.Equal(group.Id, admin.GetTechnician(session, (object)member.Id).Policy.Id);
                 Assert.Throws<LicenseUnavailableException>(() => admin.PersistTechnician(session, new Technician(), LicenseTypeValue.Named));
                 Assert.Throws<LicenseUnavailableException>(() => admin.PersistTechnician(session, new Technician(), LicenseTypeValue.Concurrent));
 

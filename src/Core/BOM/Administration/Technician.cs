@@ -78,7 +78,7 @@ namespace BrariVan.Core.BOM.Administration
         /// <summary>
         /// The policy; a technician joins one through Policy.Technicians.
         /// </summary>
-        public Policy Policy { get; private set; }
+        public Policy Policy { get; internal set; }
 
         /// <summary>
         /// Text message settings; the values are stored on the technician.
