@@ -33,10 +33,12 @@ namespace BrariVan.Administration.Tests
             string number = "N" + tag;
             Department a = NewDepartment("Dept A " + tag, number);
             Department b = NewDepartment("Dept B " + tag, number);
+            Department accented = NewDepartment("Électricité " + tag, "E" + tag);
             InSession(delegate(AdminComponent admin, DBSession session)
             {
                 int idA = (int)admin.CreateDepartment(session, a);
                 admin.PersistDepartment(session, b);
+                admin.CreateDepartment(session, accented);
                 admin.CreateDepartmentNumber(session, NewNumber(number));
                 session.SaveChanges();
                 b.Name = "Dept C " + tag;
@@ -46,6 +48,7 @@ namespace BrariVan.Administration.Tests
                 Assert.Equal(a.Name, admin.GetDepartment(session, (object)idA).Name);
                 Assert.Equal(idA, admin.GetDepartment(session, "dept a " + tag).Id);
                 Assert.NotNull(admin.GetDepartment(session, "Dept * " + tag));
+                Assert.Equal(accented.Id, admin.GetDepartment(session, "électricité " + tag).Id);
                 AdministrationException error = Assert.Throws<AdministrationException>(() => admin.GetDepartment(session, "Dept B " + tag));
                 Assert.Equal(AdministrationErrorCode.NoDepartmentWithThatNameExists, error.ErrorCode);
 
@@ -65,6 +68,7 @@ namespace BrariVan.Administration.Tests
                 Assert.False(admin.IsDuplicateDepartment(a.Name, idA));
                 Assert.True(admin.IsDuplicateDepartment(a.Name, 0));
                 Assert.False(admin.IsDuplicateDepartment("Dept C " + tag, 0));
+                Assert.True(admin.IsDuplicateDepartment("ÉLECTRICITÉ " + tag, 0));
             });
         }
 

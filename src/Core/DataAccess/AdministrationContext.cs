@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.Inventory;
@@ -31,6 +33,8 @@ namespace BrariVan.Core.DataAccess
         internal static AdministrationContext Create()
         {
             AdministrationContext context = new AdministrationContext();
+            // SQLite's like() folds case for A-Z only; this one, which EF.Functions.Like with an escape calls, folds every letter.
+            ((SqliteConnection)context.Database.GetDbConnection()).CreateFunction<string, string, string, bool?>("like", Like, true);
             lock (InitializeLock)
             {
                 if (!_initialized)
@@ -91,6 +95,30 @@ namespace BrariVan.Core.DataAccess
                 }
                 return _connectionString;
             }
+        }
+
+        /// <summary>
+        /// SQL's "value LIKE pattern ESCAPE escape", ignoring case as the search does: '%' any text, '_' one character.
+        /// </summary>
+        private static bool? Like(string pattern, string value, string escape)
+        {
+            if (pattern == null || value == null)
+            {
+                return null;
+            }
+            StringBuilder regex = new StringBuilder("^");
+            for (int i = 0; i < pattern.Length; i++)
+            {
+                if (pattern[i].ToString() == escape && i + 1 < pattern.Length)
+                {
+                    regex.Append(Regex.Escape(pattern[++i].ToString()));
+                }
+                else
+                {
+                    regex.Append(pattern[i] == '%' ? ".*" : pattern[i] == '_' ? "." : Regex.Escape(pattern[i].ToString()));
+                }
+            }
+            return Regex.IsMatch(value, regex.Append("\\z").ToString(), RegexOptions.IgnoreCase | RegexOptions.CultureInvariant | RegexOptions.Singleline);
         }
 
         /// <summary>
