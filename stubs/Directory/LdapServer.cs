@@ -84,13 +84,13 @@ namespace BrariVan.Stubs.Ldap
         }
 
         /// <summary>
-        /// The NetBIOS name of the domain whose naming context is the base DN (from its crossRef entry), or null.
+        /// The NetBIOS name of the domain whose naming context holds the base DN (from its crossRef entry), or null.
         /// </summary>
         public string GetFlatDomainName()
         {
             foreach (LdapEntry entry in _entries)
             {
-                if (entry.HasValue("objectClass", "crossRef") && entry.HasValue("nCName", _baseDN))
+                if (entry.HasValue("objectClass", "crossRef") && IsWithin(_baseDN, entry.GetValue("nCName") ?? ""))
                     return entry.GetValue("nETBIOSName");
             }
             return null;
@@ -98,9 +98,13 @@ namespace BrariVan.Stubs.Ldap
 
         private bool IsUnderBase(LdapEntry entry)
         {
-            return _baseDN.Length == 0 ||
-                   string.Equals(entry.DistinguishedName, _baseDN, StringComparison.OrdinalIgnoreCase) ||
-                   entry.DistinguishedName.EndsWith("," + _baseDN, StringComparison.OrdinalIgnoreCase);
+            return _baseDN.Length == 0 || IsWithin(entry.DistinguishedName, _baseDN);
+        }
+
+        private static bool IsWithin(string dn, string context)
+        {
+            return string.Equals(dn, context, StringComparison.OrdinalIgnoreCase) ||
+                   dn.EndsWith("," + context, StringComparison.OrdinalIgnoreCase);
         }
 
         private static List<LdapEntry> ReadLdif(string path)

@@ -68,6 +68,8 @@ namespace BrariVan.Administration.Tests
                 foreach (string name in ShippedDepartments)
                     foreach (Department department in admin.FindDepartmentsByName(session, name))
                         admin.DeleteDepartment(session, department);
+                foreach (User user in admin.GetAllUsers(session).Where(u => u.FullName == "Backup Service"))
+                    admin.DeleteUser(session, user);
                 foreach (string name in ShippedLocations)
                     foreach (Location location in admin.FindLocationsByName(session, name))
                         admin.DeleteLocation(session, location);
@@ -215,6 +217,22 @@ namespace BrariVan.Administration.Tests
             Assert.Empty(results);
             Assert.Contains(LogSince(lastLogId, 7057), m => m.Parameters[0] == corp.Location);
             Assert.Contains(LogSince(lastLogId, 7058), m => m.Parameters.SequenceEqual(new[] { corp.Location, "Import", "0", "0", "0", "0", "0" }));
+
+            // A location on an OU, keyed on the NT account with no SID mapped: the account gets the domain's flat name,
+            // and the second run finds the user the first one stored.
+            DirectoryLocation serviceAccounts = GetLocation(DirectoryType.ActiveDirectory);
+            serviceAccounts.Location = "LDAP://dc1.corp.example.test/OU=Service Accounts" + CorpBase;
+            serviceAccounts.ScriptFile = null;
+            serviceAccounts.UserFields.Remove(serviceAccounts.UserFields.First(f => f.ColumnName == "SID"));
+            foreach (ImportField field in serviceAccounts.UserFields)
+                field.IsKeyField = field.ColumnName == "NTACCOUNT";
+            string backup = "CN=Backup Service,OU=Service Accounts" + CorpBase;
+            RunLocation(serviceAccounts, results);
+            Assert.Equal(DirectoryObjectProcessResult.Add, results[backup]);
+            RunLocation(serviceAccounts, results);
+            Assert.Equal(DirectoryObjectProcessResult.SkipEntityWithInsufficientData, results[backup]);
+            InSession((admin, session) => Assert.Equal(@"CORP\svc-backup",
+                admin.GetAllUsers(session).Single(u => u.FullName == "Backup Service").SelfService.AuthorizationInfo.Windows.DomainUser));
         }
 
         [Fact]

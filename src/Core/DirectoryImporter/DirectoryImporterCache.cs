@@ -162,6 +162,9 @@ namespace BrariVan.Core.DirectoryImporter
                 PropertyInfo property = entityType.GetProperty(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
                 object value = property == null ? null : property.GetValue(entity, null);
                 string text = value == null ? null : value.ToString().Trim();
+                // The importers store an NT account as DOMAIN\account; its directory entry's key holds the account alone.
+                if (text != null && "NTACCOUNT".Equals(field.ColumnName, StringComparison.InvariantCultureIgnoreCase))
+                    text = text.Substring(text.LastIndexOf('\\') + 1);
                 if (!string.IsNullOrEmpty(text))
                     builder.AppendFormat("|{0}='{1}'|", name, text);
             }
