@@ -440,7 +440,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                               private BasicAdministrationImpl GetImplementationInstance()
                               {
                                                 BasicAdministrationImpl impl = null;
-                                                InstanceCreationStrategyType instanceCreationStrategyType = default(InstanceCreationStrategyType);
+                                                InstanceCreationStrategyType instanceCreationStrategyType = ConfigurationManager.DeploymentSpec.InstanceCreationStrategy;
 
                                                 if (!IsCreationStrategyInitialized)
                                                     {
@@ -453,7 +453,6 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                                                                 if (!IsCreationStrategyInitialized)
                                                                                 {
                                                                                                 ImplementationClassName = ConfigurationManager.DeploymentSpec.ImplementationClass;
-                                                                                                instanceCreationStrategyType = ConfigurationManager.DeploymentSpec.InstanceCreationStrategy;
 
                                                                                                 Core.Configuration.ConfigurationSection configSection = Core.Configuration.RampComponentConfiguration.GetComponentFrameworkConfigurationSection();
                                                                                                 // The configuration parameter name is the enum
@@ -479,8 +478,8 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                                                                 // A singleton implementation is shared by every
                                                                                 // wrapper, so it is initialised exactly once, under
                                                                                 // the lock, with the credentials of the wrapper that
-                                                                                // got here first.
-                                                                                if ((CreationStrategy is SingletonInstanceCreationStrategy))
+                                                                                // got here first; a thread that waited on the lock skips it.
+                                                                                if (!IsCreationStrategyInitialized && (CreationStrategy is SingletonInstanceCreationStrategy))
                                                                                     {
                                                                                                     impl = (BasicAdministrationImpl)CreationStrategy.GetInstance(ImplementationClassName);
                                                                                                     impl.OnInit(_credentials);

@@ -29,10 +29,10 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                 {
                                         if (!_interceptorClassInitialized)
                                         {
-                                                        // The flag is set before the lookup is tried. If the
+                                                        // The flag is set once the lookup is over, so a call
+                                                        // that skips the lock sees the resolved type. If the
                                                         // lookup throws, later calls do not retry it and use
                                                         // the base AdministrationInterceptor instead.
-                                                        _interceptorClassInitialized = true;
                                                         try
                                                         {
                                                                         string reflectedClassName = null;
@@ -63,6 +63,10 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                                         catch (Exception ex)
                                                         {
                                                                         throw new AdministrationException(ex, Framework.ErrorHandling.ErrorCode.ComponentInitializationError, "Service Interceptor");
+                                                        }
+                                                        finally
+                                                        {
+                                                                        _interceptorClassInitialized = true;
                                                         }
                                         }
                                 }
