@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
@@ -75,7 +76,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         #endregion
 
         #region "Private Members"
-        private Dictionary<string, PreviewReportConfiguration> _previewReportConfigurationCache = new Dictionary<string, PreviewReportConfiguration>();
+        private ConcurrentDictionary<string, PreviewReportConfiguration> _previewReportConfigurationCache = new ConcurrentDictionary<string, PreviewReportConfiguration>();
 
         private bool _isInitialized = false;
         private InstanceCreationStrategyType _creationStrategyType;
@@ -310,6 +311,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             catch (Exception e)
             {
                 Log.Error(e);
+                throw new AdministrationException(e);
             }
             finally
             {
@@ -474,9 +476,8 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             }
 
             IList sessions = UserSessionDAO.Instance().GetByTechnicianId(session, technician.Id);
-            // Logged in means exactly one session. Zero sessions or more than one both report
-            // false.
-            return (sessions != null && sessions.Count == 1);
+            // Logged in means at least one session.
+            return (sessions != null && sessions.Count > 0);
         }
 
         /// <summary>
@@ -1698,9 +1699,11 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             {
                 // This reader is limited to computer objects and has no SynchronizeOne handler, so
                 // nothing is imported into the database. Only Results are returned.
-                DirectoryReaderBase reader = DirectoryImportManager.CreateReader(directoryLocation, ComputerObjectClassFilter);
-                reader.Import();
-                return reader.Results;
+                using (DirectoryReaderBase reader = DirectoryImportManager.CreateReader(directoryLocation, ComputerObjectClassFilter))
+                {
+                    reader.Import();
+                    return reader.Results;
+                }
             }
             catch (Exception exception)
             {
@@ -1847,7 +1850,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                 // Add is reached only after a ContainsKey miss. If an exception occurs earlier in
                 // this branch, nothing is cached and the next call rebuilds the configuration.
-                _previewReportConfigurationCache.Add(styleSheetFileName, previewConfig);
+                _previewReportConfigurationCache.TryAdd(styleSheetFileName, previewConfig);
             }
 
             return previewConfig;
@@ -1887,8 +1890,11 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             {
                 string[] tableNames = new string[] { previewConfiguration.Tables[tableIndex] };
 
-                BrariVan.Core.DataAccess.DataAccess access = DataAccessFactory.GetInstance();
-                DataSet data = access.ExecuteSQLQueryAsDataSet(session, queryStrings[tableIndex], tableNames, false);
+                DataSet data;
+                using (BrariVan.Core.DataAccess.DataAccess access = DataAccessFactory.GetInstance())
+                {
+                    data = access.ExecuteSQLQueryAsDataSet(session, queryStrings[tableIndex], tableNames, false);
+                }
 
                 // Note some hackery to make the MSSQL columns match the Oracle columns.  This should
                 // fix graphics and fuzzy font issues in some of the reports.

@@ -362,12 +362,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
             using (Administration administration = AdministrationFactory.GetInstance(dbSession.Credentials))
             {
-                // The location is added to the cache before it is persisted, so a failed persist
-                // still leaves it cached and later entries will not retry it.
-                Cache.LocationMap.Add(locationName, new LocationInfo(locationName));
+                // The location is cached only after it has been persisted, so a failed persist is
+                // retried by later entries.
                 Location location = new Location();
                 location.Name = locationName;
                 administration.PersistLocation(dbSession, location);
+                Cache.LocationMap.Add(locationName, new LocationInfo(locationName));
             }
         }
 
@@ -383,7 +383,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 Department department = new Department();
                 department.Name = departmentName;
                 administration.PersistDepartment(dbSession, department);
-                // Unlike locations, a department is cached only after it has been persisted.
+                // As with locations, a department is cached only after it has been persisted.
                 Cache.DepartmentMap.Add(departmentName, new DepartmentInfo(departmentName));
             }
         }
