@@ -1848,8 +1848,9 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 previewConfig.UnformattedQueries = queryBuilder.ToString();
                 previewConfig.StyleSheet = GetPreviewReportStyleSheet(styleSheetFileName);
 
-                // Add is reached only after a ContainsKey miss. If an exception occurs earlier in
-                // this branch, nothing is cached and the next call rebuilds the configuration.
+                // TryAdd is reached only after a ContainsKey miss; when two calls build the same
+                // configuration at once, the first one stored stays. If an exception occurs earlier
+                // in this branch, nothing is cached and the next call rebuilds the configuration.
                 _previewReportConfigurationCache.TryAdd(styleSheetFileName, previewConfig);
             }
 
