@@ -695,13 +695,9 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         #endregion
 
         #region GetAllTechnicianInfos
-        /// <summary>
-        /// The parameter is named dbSession but is typed as SecurityCredentials, and it is
-        /// forwarded as credentials.
-        /// </summary>
         public override TechnicianInfoCollection GetAllTechnicianInfos
         (
-            SecurityCredentials dbSession
+            SecurityCredentials adminCredentials
         )
         {
             try
@@ -710,14 +706,14 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                 if (Observer != null)
                 {
-                    Observer.PreGetAllTechnicianInfos(dbSession);
+                    Observer.PreGetAllTechnicianInfos(adminCredentials);
                 }
 
-                TechnicianInfoCollection technicians = _interceptor.GetAllTechnicianInfos(dbSession);
+                TechnicianInfoCollection technicians = _interceptor.GetAllTechnicianInfos(adminCredentials);
 
                 if (Observer != null)
                 {
-                    Observer.PostGetAllTechnicianInfos(dbSession);
+                    Observer.PostGetAllTechnicianInfos(adminCredentials);
                 }
 
                 Logging.Log.TraceOut(ServiceLoggingCategory, stopwatch);
@@ -1365,14 +1361,10 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         #endregion
 
         #region FindFirstDepartmentInfo
-        /// <summary>
-        /// The parameter name deparmentNumber is used as it stands in the observer and interceptor
-        /// calls.
-        /// </summary>
         public override DepartmentInfo FindFirstDepartmentInfo
         (
             DBSession session,
-            DepartmentNumber deparmentNumber
+            DepartmentNumber departmentNumber
         )
         {
             try
@@ -1381,14 +1373,14 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                 if (Observer != null)
                 {
-                    Observer.PreFindFirstDepartmentInfo(session, deparmentNumber);
+                    Observer.PreFindFirstDepartmentInfo(session, departmentNumber);
                 }
 
-                DepartmentInfo departmentInfo = _interceptor.FindFirstDepartmentInfo(session, deparmentNumber);
+                DepartmentInfo departmentInfo = _interceptor.FindFirstDepartmentInfo(session, departmentNumber);
 
                 if (Observer != null)
                 {
-                    Observer.PostFindFirstDepartmentInfo(session, deparmentNumber);
+                    Observer.PostFindFirstDepartmentInfo(session, departmentNumber);
                 }
 
                 Logging.Log.TraceOut(ServiceLoggingCategory, stopwatch);

@@ -292,12 +292,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 		/// the credentials put into context.
 		/// </summary>
 		[System.Diagnostics.DebuggerNonUserCode]
-		public TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials dbSession)
+		public TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials adminCredentials)
 		{
 			try
 			{
 				impl.SetClientCredentialsInContext(credentials);
-				return impl.GetAllTechnicianInfos(dbSession);
+				return impl.GetAllTechnicianInfos(adminCredentials);
 			}
 			finally
 			{
@@ -579,12 +579,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
 		#region FindFirstDepartmentInfo Method
 		[System.Diagnostics.DebuggerNonUserCode]
-		public DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber deparmentNumber)
+		public DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber departmentNumber)
 		{
 			try
 			{
 				impl.SetClientCredentialsInContext(credentials);
-				return impl.FindFirstDepartmentInfo(session, deparmentNumber);
+				return impl.FindFirstDepartmentInfo(session, departmentNumber);
 			}
 			finally
 			{

@@ -269,9 +269,9 @@ namespace BrariVan.Business.Administration
 
         public virtual void PostFindDepartmentsByName(DBSession session, string name) { }
 
-        public virtual void PreFindFirstDepartmentInfo(DBSession session, DepartmentNumber deparmentNumber) { }
+        public virtual void PreFindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber) { }
 
-        public virtual void PostFindFirstDepartmentInfo(DBSession session, DepartmentNumber deparmentNumber) { }
+        public virtual void PostFindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber) { }
 
         public virtual void PreFindGridViews(DBSession session, string gridKey, string type, int? technicianId) { }
 
@@ -445,9 +445,9 @@ namespace BrariVan.Business.Administration
 
         public virtual void PostGetAllTechnicianInfos(DBSession session) { }
 
-        public virtual void PreGetAllTechnicianInfos(SecurityCredentials dbSession) { }
+        public virtual void PreGetAllTechnicianInfos(SecurityCredentials adminCredentials) { }
 
-        public virtual void PostGetAllTechnicianInfos(SecurityCredentials dbSession) { }
+        public virtual void PostGetAllTechnicianInfos(SecurityCredentials adminCredentials) { }
 
         public virtual void PreGetAllTechnicians(DBSession session) { }
 

@@ -179,7 +179,7 @@ namespace BrariVan.Business.Administration
 
         public abstract DepartmentCollection FindDepartmentsByName(DBSession session, string name);
 
-        public abstract DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber deparmentNumber);
+        public abstract DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber);
 
         public abstract Core.BOM.Common.GridViewCollection FindGridViews(DBSession session, string gridKey, string type, int? technicianId);
 
@@ -267,7 +267,7 @@ namespace BrariVan.Business.Administration
 
         public abstract TechnicianInfoCollection GetAllTechnicianInfos(DBSession session);
 
-        public abstract TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials dbSession);
+        public abstract TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials adminCredentials);
 
         public abstract TechnicianCollection GetAllTechnicians(DBSession session);
 

@@ -397,9 +397,9 @@ namespace BrariVan.Business.Administration
             return _secureDelegator.FindDepartmentsByName(_credentials, session, name);
         }
 
-        public override DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber deparmentNumber)
+        public override DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber)
         {
-            return _secureDelegator.FindFirstDepartmentInfo(_credentials, session, deparmentNumber);
+            return _secureDelegator.FindFirstDepartmentInfo(_credentials, session, departmentNumber);
         }
 
         public override Core.BOM.Common.GridViewCollection FindGridViews(DBSession session, string gridKey, string type, int? technicianId)
@@ -617,9 +617,9 @@ namespace BrariVan.Business.Administration
             return _secureDelegator.GetAllTechnicianInfos(_credentials, session);
         }
 
-        public override TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials dbSession)
+        public override TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials adminCredentials)
         {
-            return _secureDelegator.GetAllTechnicianInfos(_credentials, dbSession);
+            return _secureDelegator.GetAllTechnicianInfos(_credentials, adminCredentials);
         }
 
         public override TechnicianCollection GetAllTechnicians(DBSession session)

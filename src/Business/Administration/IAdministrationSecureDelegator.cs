@@ -47,7 +47,7 @@ namespace BrariVan.Business.Administration
 
         TechnicianCollection FindTechniciansWithEmail(SecurityCredentials credentials, DBSession session);
 
-        TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials dbSession);
+        TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials adminCredentials);
 
         void PersistTechnician(SecurityCredentials credentials, DBSession session, Technician technician, LicenseTypeValue licenseTypeValue);
 
@@ -81,7 +81,7 @@ namespace BrariVan.Business.Administration
 
         Department GetDepartment(SecurityCredentials credentials, DBSession session, string departmentName);
 
-        DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber deparmentNumber);
+        DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber departmentNumber);
 
         DepartmentCollection GetDepartments(SecurityCredentials credentials, DBSession session, DepartmentNumber departmentNumber);
 
