@@ -21,7 +21,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         {
             // Declared outside the try but read only inside it; every path that reaches the return
             // has assigned it first.
-            DepartmentNumber DepartmentNumber;
+            DepartmentNumber departmentNumber;
             try
             {
                 // The stopwatch is started inside the try, so a failing call never reaches
@@ -31,7 +31,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 // hook runs before any work, so an exception from it stops the call before
                 // _interceptor is reached.
                 if (Observer != null) Observer.PreConvert(session, info);
-                DepartmentNumber = _interceptor.Convert(session, info);
+                departmentNumber = _interceptor.Convert(session, info);
                 // The Post hook gets the same session and input as the Pre hook, not the converted
                 // result. It runs only after _interceptor has returned. If it throws, the caller
                 // gets an error even though the conversion itself finished.
@@ -39,7 +39,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 // TraceOut runs after the Post hook, so the logged time covers both observer calls
                 // as well as the interceptor's work.
                 Log.TraceOut(ServiceLoggingCategory, stopwatch);
-                return DepartmentNumber;
+                return departmentNumber;
             }
             catch (BaseException)
             {
@@ -64,15 +64,15 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         /// </summary>
         public override PriorityInfoCollection GetAllPriorityInfos(DBSession session)
         {
-            PriorityInfoCollection PriorityInfos;
+            PriorityInfoCollection priorityInfos;
             try
             {
                 Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
                 if (Observer != null) Observer.PreGetAllPriorityInfos(session);
-                PriorityInfos = _interceptor.GetAllPriorityInfos(session);
+                priorityInfos = _interceptor.GetAllPriorityInfos(session);
                 if (Observer != null) Observer.PostGetAllPriorityInfos(session);
                 Log.TraceOut(ServiceLoggingCategory, stopwatch);
-                return PriorityInfos;
+                return priorityInfos;
             }
             catch (BaseException)
             {

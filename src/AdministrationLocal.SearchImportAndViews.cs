@@ -44,7 +44,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			{
 				// The stopwatch returned by TraceIn must be the one handed back to TraceOut, so
 				// that the trace measures this single call.
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				// Observer is tested before each use. A null observer skips both notifications
 				// without affecting the result.
 				if ((Observer != null))
@@ -67,7 +67,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				}
 				// TraceOut is reached only on success, so failed calls leave no timing entry.
 				// Moving it into a finally block would also trace failures.
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -96,7 +96,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			bool returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreCanDepartmentPopulateDepartmentNumber(currentDepartment, currentDepartmentNumber);
@@ -106,7 +106,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostCanDepartmentPopulateDepartmentNumber(currentDepartment, currentDepartmentNumber);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -127,7 +127,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			bool returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreCanDepartmentNumberPopulateDepartment(department, departmentNumber);
@@ -137,7 +137,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostCanDepartmentNumberPopulateDepartment(department, departmentNumber);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -157,7 +157,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			DepartmentNumber returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetDepartmentNumber(session, departmentInfo);
@@ -167,7 +167,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetDepartmentNumber(session, departmentInfo);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -188,7 +188,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			bool returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreIsDuplicateTechnicianName(name, technicianId);
@@ -198,7 +198,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostIsDuplicateTechnicianName(name, technicianId);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -218,7 +218,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			bool returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreIsDuplicateTechnicianLogin(login, technicianId);
@@ -228,7 +228,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostIsDuplicateTechnicianLogin(login, technicianId);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -248,7 +248,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			bool returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreIsDuplicateDepartment(name, departmentId);
@@ -258,7 +258,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostIsDuplicateDepartment(name, departmentId);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -278,7 +278,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			bool returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreIsDuplicateLocation(name, locationId);
@@ -288,7 +288,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostIsDuplicateLocation(name, locationId);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -309,7 +309,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			SearchHandler returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreSearchUsers(session, searchTerms);
@@ -319,7 +319,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostSearchUsers(session, searchTerms);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -340,7 +340,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			DataSet returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetUserSearchResults(session, searchHandler, filteredOutIds);
@@ -350,7 +350,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetUserSearchResults(session, searchHandler, filteredOutIds);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -370,7 +370,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			DataSet returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetUserSearchResults(session, searchHandler);
@@ -380,7 +380,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetUserSearchResults(session, searchHandler);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -400,7 +400,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			SearchHandler returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreSearchDepartments(session, searchTerms);
@@ -410,7 +410,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostSearchDepartments(session, searchTerms);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -427,7 +427,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			DataSet returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetDepartmentSearchResults(session, searchHandler);
@@ -437,7 +437,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetDepartmentSearchResults(session, searchHandler);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -457,7 +457,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			SearchHandler returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreSearchLocations(session, searchTerms);
@@ -467,7 +467,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostSearchLocations(session, searchTerms);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -484,7 +484,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			DataSet returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetLocationSearchResults(session, searchHandler);
@@ -494,7 +494,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetLocationSearchResults(session, searchHandler);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -515,7 +515,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			SearchHandler returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreSearchTechnicians(session, searchTerms);
@@ -525,7 +525,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostSearchTechnicians(session, searchTerms);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -546,7 +546,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			DataSet returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetTechnicianSearchResults(securityCredentials, searchHandler);
@@ -556,7 +556,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetTechnicianSearchResults(securityCredentials, searchHandler);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -576,7 +576,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			DataSet returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetTechnicianSearchResults(searchHandler);
@@ -586,7 +586,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetTechnicianSearchResults(searchHandler);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -607,7 +607,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			byte[] returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetFileAttachment(repositoryName, Id, attachmentName);
@@ -617,7 +617,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetFileAttachment(repositoryName, Id, attachmentName);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -636,7 +636,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 		{
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreDeleteFileAttachment(repositoryName, Id, attachmentName);
@@ -646,7 +646,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostDeleteFileAttachment(repositoryName, Id, attachmentName);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -665,7 +665,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 		{
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreDeleteFileAttachments(repositoryName, Id);
@@ -675,7 +675,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostDeleteFileAttachments(repositoryName, Id);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -694,7 +694,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 		{
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreCreateFileAttachment(fileContent, repositoryName, Id, attachmentName);
@@ -704,7 +704,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostCreateFileAttachment(fileContent, repositoryName, Id, attachmentName);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -723,7 +723,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 		{
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreResetGuidedTaskProgressForTechnician(clientCredentials, technicianIdToReset);
@@ -733,7 +733,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostResetGuidedTaskProgressForTechnician(clientCredentials, technicianIdToReset);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -752,7 +752,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 		{
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreImportDirectoryData(isRequestedMonitoringCycle);
@@ -762,7 +762,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostImportDirectoryData(isRequestedMonitoringCycle);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -781,7 +781,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			DirectoryObjectCollection returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreSearchForDirectoryObjects(location);
@@ -791,7 +791,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostSearchForDirectoryObjects(location);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -811,7 +811,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			StringList returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreFetchDirectorySchema(directoryLocation);
@@ -821,7 +821,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostFetchDirectorySchema(directoryLocation);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -842,7 +842,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			string returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetPreviewReport(dbSession, configurationFileName, moduleSectionName, templateSectionName, styleSheetFileName, recordId);
@@ -852,7 +852,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetPreviewReport(dbSession, configurationFileName, moduleSectionName, templateSectionName, styleSheetFileName, recordId);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -872,7 +872,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			int returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetNewAnnouncementCount(dbSession, lastCheckDate);
@@ -882,7 +882,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetNewAnnouncementCount(dbSession, lastCheckDate);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -902,7 +902,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			GridViewCollection returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreFindHardwareTreeViews(dbSession, systemAssetTypeName, technicianId);
@@ -912,7 +912,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostFindHardwareTreeViews(dbSession, systemAssetTypeName, technicianId);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -933,7 +933,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			GridView returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreFindHardwareTreeView(dbSession, systemAssetTypeName, technicianId, viewId);
@@ -943,7 +943,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostFindHardwareTreeView(dbSession, systemAssetTypeName, technicianId, viewId);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -963,7 +963,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			GridView returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreGetDefaultHardwareTreeView(dbSession, systemAssetTypeName);
@@ -973,7 +973,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostGetDefaultHardwareTreeView(dbSession, systemAssetTypeName);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{
@@ -993,7 +993,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			GridViewCollection returnValue;
 			try
 			{
-				Stopwatch logTicks = Log.TraceIn(ServiceLoggingCategory);
+				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				if ((Observer != null))
 				{
 					Observer.PreFindTechnicianGridViews(dbSession, gridViewName, technicianId);
@@ -1003,7 +1003,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				{
 					Observer.PostFindTechnicianGridViews(dbSession, gridViewName, technicianId);
 				}
-				Log.TraceOut(ServiceLoggingCategory, logTicks);
+				Log.TraceOut(ServiceLoggingCategory, stopwatch);
 			}
 			catch (BaseException)
 			{

@@ -387,7 +387,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         public override TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials adminCredentials)
         {
             TechnicianInfoCollection infos;
-            if (IsAdmininstrator(adminCredentials))
+            if (IsAdministrator(adminCredentials))
             {
                 //component connection for data purpose
                 DBSession componentSession = DBSession.OpenNew(GetComponentCredentials());
@@ -945,7 +945,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         public override LocationInfoCollection GetAllLocationInfos(SecurityCredentials adminCredentials)
         {
             LocationInfoCollection infos;
-            if (IsAdmininstrator(adminCredentials))
+            if (IsAdministrator(adminCredentials))
             {
                 DBSession session = DBSession.OpenNew(GetComponentCredentials());
                 try
@@ -976,7 +976,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         public override DepartmentInfoCollection GetAllDepartmentInfos(SecurityCredentials adminCredentials)
         {
             DepartmentInfoCollection infos;
-            if (IsAdmininstrator(adminCredentials))
+            if (IsAdministrator(adminCredentials))
             {
                 DBSession session = DBSession.OpenNew(GetComponentCredentials());
                 try
@@ -1523,11 +1523,11 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         /// When the application starts up, the GT progress is read into memory.  If the user decides to reset their GT progress
         /// we also need to reset the applicaiton.GuidedTask in memory.  This call resets the progress in memory globally.
         /// </summary>
-        /// <param name="clientCrednetials">the credentials of the calling client</param>
+        /// <param name="clientCredentials">the credentials of the calling client</param>
         /// <param name="technicianIdToReset">the technician whose progress is reset</param>
-        public override void ResetGuidedTaskProgressForTechnician(SecurityCredentials clientCrednetials, int technicianIdToReset)
+        public override void ResetGuidedTaskProgressForTechnician(SecurityCredentials clientCredentials, int technicianIdToReset)
         {
-            DBSession session = DBSession.OpenNew(clientCrednetials);
+            DBSession session = DBSession.OpenNew(clientCredentials);
 
             try
             {
@@ -1765,7 +1765,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         /// </summary>
         /// <param name="credentials">The credentials of this session</param>
         /// <returns>True if its an admin</returns>
-        private bool IsAdmininstrator(SecurityCredentials credentials)
+        private bool IsAdministrator(SecurityCredentials credentials)
         {
             using (Security security = SecurityFactory.GetInstance())
             {
@@ -2055,14 +2055,14 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
             // Matches the id and grid key, and accepts either a view with no technician or a Local
             // view owned by this technician.
-            IList critera = new object[]
+            IList criteria = new object[]
             {
                 Parameter.Equal("Id", viewId),
                 Parameter.Equal("GridKey", systemAssetTypeName + HardwareTreeViewKeySuffix),
                 Parameter.Or(Parameter.IsNull("TechnicianId"), Parameter.And(Parameter.Equal("Type", "Local"), Parameter.Equal("TechnicianId", technicianId)))
             };
 
-            IList gridViews = GridViewDAO.Instance().Retrieve(dbSession, critera, null, 1, 1);
+            IList gridViews = GridViewDAO.Instance().Retrieve(dbSession, criteria, null, 1, 1);
 
             // Returns null when no view matches.
             if (gridViews.Count > 0)
@@ -2075,7 +2075,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
         public override GridView GetDefaultHardwareTreeView(DBSession dbSession, string systemAssetTypeName)
         {
-            IList critera = new object[]
+            IList criteria = new object[]
             {
                 Parameter.Equal("GridKey", systemAssetTypeName + HardwareTreeViewKeySuffix),
                 Parameter.Equal("Type", "System")
@@ -2083,7 +2083,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
             // System views are ordered by DisplayOrder, so the default is the first one.
             IList orders = new Order[] { new Order("DisplayOrder", "Ascending") };
-            IList gridViews = GridViewDAO.Instance().Retrieve(dbSession, critera, orders, 1, 1);
+            IList gridViews = GridViewDAO.Instance().Retrieve(dbSession, criteria, orders, 1, 1);
 
             return (GridView)gridViews[0];
         }
@@ -2103,13 +2103,13 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
         public override GridView GetDefaultGridView(DBSession dbSession, String gridKey)
         {
-            IList critera = new EqualParameter[2];
+            IList criteria = new EqualParameter[2];
 
-            critera[0] = Parameter.Equal("GridKey", gridKey);
-            critera[1] = Parameter.Equal("Type", "System");
+            criteria[0] = Parameter.Equal("GridKey", gridKey);
+            criteria[1] = Parameter.Equal("Type", "System");
 
             IList orders = new Order[] { new Order("DisplayOrder", "Ascending") };
-            IList gridViews = GridViewDAO.Instance().Retrieve(dbSession, critera, orders, 1, 1);
+            IList gridViews = GridViewDAO.Instance().Retrieve(dbSession, criteria, orders, 1, 1);
 
             return (GridView)gridViews[0];
         }

@@ -202,19 +202,19 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
         protected string BuildParamValue(ImportField field)
         {
-            string bValue;
+            string value;
             // A value set by the filter script wins over the directory value, even when the
             // field's mapping is disabled or invalid.
             if (_scriptValuesMap.ContainsKey(field.ColumnName))
-                bValue = (_scriptValuesMap[field.ColumnName]);
+                value = _scriptValuesMap[field.ColumnName];
             else
-                bValue = DirectoryObject.GetFieldValue(field);
+                value = DirectoryObject.GetFieldValue(field);
 
             // Both an empty script value and an empty directory value fall back to the field
             // default before truncation.
-            if (string.IsNullOrEmpty(bValue))
-                bValue = field.DefaultValue;
-            return TruncateValue(field.ColumnName, bValue);
+            if (string.IsNullOrEmpty(value))
+                value = field.DefaultValue;
+            return TruncateValue(field.ColumnName, value);
         }
 
         protected string TruncateValue(string columnName, string value)

@@ -104,11 +104,11 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
             // The duplicate-key check can run only after UpdateEntityFields, because the key is
             // built from the populated technician's key fields.
-            string entityId = Cache.BuildKey(typeof(Technician), t, Cache.TechnicianKeyFields);
-            IBOMObjectWithId entry_id = Cache.GetBOMDictionaryObject(Cache.TechnicianMap, entityId);
-            if (entry_id != null)
+            string key = Cache.BuildKey(typeof(Technician), t, Cache.TechnicianKeyFields);
+            IBOMObjectWithId existingTechnician = Cache.GetBOMDictionaryObject(Cache.TechnicianMap, key);
+            if (existingTechnician != null)
             {
-                Log.Warn("Duplicate entry was about to be created for techId {0}.", entry_id.Id);
+                Log.Warn("Duplicate entry was about to be created for techId {0}.", existingTechnician.Id);
                 result = BrariVan.Core.DirectoryImporter.DirectoryObjectProcessResult.Skipped;
                 return null;
             }
