@@ -52,10 +52,9 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetVendorInfo(session, id);
 				}
 
-				// The call goes through _interceptor, cast to the Administration base, rather than
-				// being handled here. Whatever _interceptor is set to receives every request after
-				// the pre-notification.
-				VendorInfo ret = ((Administration)_interceptor).GetVendorInfo(session, id);
+				// The call goes through _interceptor rather than being handled here. Whatever
+				// _interceptor is set to receives every request after the pre-notification.
+				VendorInfo ret = _interceptor.GetVendorInfo(session, id);
 
 				// The post-notification runs only after the implementation returns normally, so
 				// observers are never told that a failed call completed. It receives the same
@@ -97,7 +96,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreFindVendorsByName(session, vendorName);
 				}
 
-				VendorCollection ret = ((Administration)_interceptor).FindVendorsByName(session, vendorName);
+				VendorCollection ret = _interceptor.FindVendorsByName(session, vendorName);
 
 				if (Observer != null) 
 				{
@@ -132,7 +131,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetVendor(session, name);
 				}
 
-				Vendor ret = ((Administration)_interceptor).GetVendor(session, name);
+				Vendor ret = _interceptor.GetVendor(session, name);
 
 				if (Observer != null) 
 				{
@@ -168,7 +167,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetAllVendorInfos(session);
 				}
 
-				VendorInfoCollection ret = ((Administration)_interceptor).GetAllVendorInfos(session);
+				VendorInfoCollection ret = _interceptor.GetAllVendorInfos(session);
 
 				if (Observer != null) 
 				{
@@ -206,7 +205,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreConvert(session, info);
 				}
 
-				Vendor ret = ((Administration)_interceptor).Convert(session, info);
+				Vendor ret = _interceptor.Convert(session, info);
 
 				if (Observer != null) 
 				{
@@ -243,7 +242,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreCreateNetwork(session, o);
 				}
 
-				object ret = ((Administration)_interceptor).CreateNetwork(session, o);
+				object ret = _interceptor.CreateNetwork(session, o);
 
 				if (Observer != null) 
 				{
@@ -279,7 +278,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreUpdateNetwork(session, o);
 				}
 
-				((Administration)_interceptor).UpdateNetwork(session, o);
+				_interceptor.UpdateNetwork(session, o);
 
 				if (Observer != null) 
 				{
@@ -314,7 +313,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreDeleteNetwork(session, o);
 				}
 
-				((Administration)_interceptor).DeleteNetwork(session, o);
+				_interceptor.DeleteNetwork(session, o);
 
 				if (Observer != null) 
 				{
@@ -349,7 +348,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetNetwork(session, id);
 				}
 
-				Network ret = ((Administration)_interceptor).GetNetwork(session, id);
+				Network ret = _interceptor.GetNetwork(session, id);
 
 				if (Observer != null) 
 				{
@@ -381,7 +380,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetNetworkInfo(session, id);
 				}
 
-				NetworkInfo ret = ((Administration)_interceptor).GetNetworkInfo(session, id);
+				NetworkInfo ret = _interceptor.GetNetworkInfo(session, id);
 
 				if (Observer != null) 
 				{
@@ -417,7 +416,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetNetwork(session, name);
 				}
 
-				Network ret = ((Administration)_interceptor).GetNetwork(session, name);
+				Network ret = _interceptor.GetNetwork(session, name);
 
 				if (Observer != null) 
 				{
@@ -449,7 +448,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetAllNetworkInfos(session);
 				}
 
-				NetworkInfoCollection ret = ((Administration)_interceptor).GetAllNetworkInfos(session);
+				NetworkInfoCollection ret = _interceptor.GetAllNetworkInfos(session);
 
 				if (Observer != null) 
 				{
@@ -481,7 +480,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreConvert(session, info);
 				}
 
-				Network ret = ((Administration)_interceptor).Convert(session, info);
+				Network ret = _interceptor.Convert(session, info);
 
 				if (Observer != null) 
 				{
@@ -517,7 +516,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PrePersistNetwork(session, o);
 				}
 
-				((Administration)_interceptor).PersistNetwork(session, o);
+				_interceptor.PersistNetwork(session, o);
 
 				if (Observer != null) 
 				{
@@ -550,7 +549,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreFindNetworksByName(session, networkName);
 				}
 
-				NetworkCollection ret = ((Administration)_interceptor).FindNetworksByName(session, networkName);
+				NetworkCollection ret = _interceptor.FindNetworksByName(session, networkName);
 
 				if (Observer != null) 
 				{
@@ -586,7 +585,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreCreateDepartment(session, o);
 				}
 
-				object ret = ((Administration)_interceptor).CreateDepartment(session, o);
+				object ret = _interceptor.CreateDepartment(session, o);
 
 				if (Observer != null) 
 				{
@@ -618,7 +617,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreUpdateDepartment(session, o);
 				}
 
-				((Administration)_interceptor).UpdateDepartment(session, o);
+				_interceptor.UpdateDepartment(session, o);
 
 				if (Observer != null) 
 				{
@@ -652,7 +651,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreDeleteDepartment(session, o);
 				}
 
-				((Administration)_interceptor).DeleteDepartment(session, o);
+				_interceptor.DeleteDepartment(session, o);
 
 				if (Observer != null) 
 				{
@@ -682,7 +681,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetDepartment(session, id);
 				}
 
-				Department ret = ((Administration)_interceptor).GetDepartment(session, id);
+				Department ret = _interceptor.GetDepartment(session, id);
 
 				if (Observer != null) 
 				{
@@ -714,7 +713,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetDepartmentInfo(session, id);
 				}
 
-				DepartmentInfo ret = ((Administration)_interceptor).GetDepartmentInfo(session, id);
+				DepartmentInfo ret = _interceptor.GetDepartmentInfo(session, id);
 
 				if (Observer != null) 
 				{
@@ -746,7 +745,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetAllDepartmentInfos(session);
 				}
 
-				DepartmentInfoCollection ret = ((Administration)_interceptor).GetAllDepartmentInfos(session);
+				DepartmentInfoCollection ret = _interceptor.GetAllDepartmentInfos(session);
 
 				if (Observer != null) 
 				{
@@ -778,7 +777,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreConvert(session, info);
 				}
 
-				Department ret = ((Administration)_interceptor).Convert(session, info);
+				Department ret = _interceptor.Convert(session, info);
 
 				if (Observer != null) 
 				{
@@ -814,7 +813,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PrePersistDepartment(session, o);
 				}
 
-				((Administration)_interceptor).PersistDepartment(session, o);
+				_interceptor.PersistDepartment(session, o);
 
 				if (Observer != null) 
 				{
@@ -847,7 +846,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreFindDepartmentsByName(session, name);
 				}
 
-				DepartmentCollection ret = ((Administration)_interceptor).FindDepartmentsByName(session, name);
+				DepartmentCollection ret = _interceptor.FindDepartmentsByName(session, name);
 
 				if (Observer != null) 
 				{
@@ -883,7 +882,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreCreateDepartmentNumber(session, o);
 				}
 
-				object ret = ((Administration)_interceptor).CreateDepartmentNumber(session, o);
+				object ret = _interceptor.CreateDepartmentNumber(session, o);
 
 				if (Observer != null) 
 				{
@@ -915,7 +914,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreUpdateDepartmentNumber(session, o);
 				}
 
-				((Administration)_interceptor).UpdateDepartmentNumber(session, o);
+				_interceptor.UpdateDepartmentNumber(session, o);
 
 				if (Observer != null) 
 				{
@@ -949,7 +948,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreDeleteDepartmentNumber(session, o);
 				}
 
-				((Administration)_interceptor).DeleteDepartmentNumber(session, o);
+				_interceptor.DeleteDepartmentNumber(session, o);
 
 				if (Observer != null) 
 				{
@@ -983,7 +982,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetDepartmentNumber(session, id);
 				}
 
-				DepartmentNumber ret = ((Administration)_interceptor).GetDepartmentNumber(session, id);
+				DepartmentNumber ret = _interceptor.GetDepartmentNumber(session, id);
 
 				if (Observer != null) 
 				{
@@ -1015,7 +1014,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetDepartmentNumberInfo(session, id);
 				}
 
-				DepartmentNumberInfo ret = ((Administration)_interceptor).GetDepartmentNumberInfo(session, id);
+				DepartmentNumberInfo ret = _interceptor.GetDepartmentNumberInfo(session, id);
 
 				if (Observer != null) 
 				{
@@ -1051,7 +1050,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetDepartmentNumber(session, number);
 				}
 
-				DepartmentNumber ret = ((Administration)_interceptor).GetDepartmentNumber(session, number);
+				DepartmentNumber ret = _interceptor.GetDepartmentNumber(session, number);
 
 				if (Observer != null) 
 				{
@@ -1086,7 +1085,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreFindDepartmentNumbersByNumber(session, number);
 				}
 
-				DepartmentNumberCollection ret = ((Administration)_interceptor).FindDepartmentNumbersByNumber(session, number);
+				DepartmentNumberCollection ret = _interceptor.FindDepartmentNumbersByNumber(session, number);
 
 				if (Observer != null) 
 				{
@@ -1122,7 +1121,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetAllDepartmentNumbers(session);
 				}
 
-				DepartmentNumberCollection ret = ((Administration)_interceptor).GetAllDepartmentNumbers(session);
+				DepartmentNumberCollection ret = _interceptor.GetAllDepartmentNumbers(session);
 
 				if (Observer != null) 
 				{
@@ -1157,7 +1156,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PrePersistDepartmentNumber(session, o);
 				}
 
-				((Administration)_interceptor).PersistDepartmentNumber(session, o);
+				_interceptor.PersistDepartmentNumber(session, o);
 
 				if (Observer != null) 
 				{
@@ -1190,7 +1189,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 					Observer.PreGetAllDepartmentNumberInfos(session);
 				}
 
-				DepartmentNumberInfoCollection ret = ((Administration)_interceptor).GetAllDepartmentNumberInfos(session);
+				DepartmentNumberInfoCollection ret = _interceptor.GetAllDepartmentNumberInfos(session);
 
 				if (Observer != null) 
 				{

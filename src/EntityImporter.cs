@@ -613,7 +613,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 if(entity == null)
                     Log.Error(ex, "Entity processing failed");
                 else
-                    Log.Error(ex, "Processing entity {0} of type {1}", ((IIdentifiable<int>) entity).Id, entity.GetType());
+                    Log.Error(ex, "Processing entity {0} of type {1}", entity.Id, entity.GetType());
 
                 result = DirectoryObjectProcessResult.Fail;
             }
@@ -660,7 +660,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 if (userId == InvalidObjectId)
                     return true;
 
-                return ((User) entity).Id != userId;
+                return entity.Id != userId;
             }
 
             return false;
@@ -682,7 +682,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 if (userId == InvalidObjectId)
                     return true;
 
-                return ((User)entity).Id != userId;
+                return entity.Id != userId;
             }
 
             // Internal logins are shared between users and technicians, so a match of either kind
@@ -692,7 +692,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 if (techId == InvalidObjectId)
                     return true;
 
-                return ((Technician)entity).Id != techId;
+                return entity.Id != techId;
             }
 
             return false;
@@ -767,7 +767,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         {
             using (Administration administration = AdministrationFactory.GetInstance(dbSession.Credentials))
             {
-                User lockedUser = administration.LockUserById(dbSession, ((User)entity).Id, "EntityImporter");
+                User lockedUser = administration.LockUserById(dbSession, entity.Id, "EntityImporter");
                 // If the lock cannot be taken, the update is skipped with only a log entry; the
                 // caller still reports the entry as updated.
                 if (!lockedUser.WasLocked)
@@ -787,7 +787,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                 }
                 finally
                 {
-                    administration.UnlockUserById(dbSession, ((User) entity).Id);
+                    administration.UnlockUserById(dbSession, entity.Id);
                 }
             }
         }
