@@ -1139,8 +1139,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             // GetValue throws.
             Type type = obj.GetType();
             PropertyInfo info = type.GetProperty("Id", typeof(int));
-            int id = (int)info.GetValue(obj, null);
-            return id;
+            return (int)info.GetValue(obj, null);
         }
 
         /// <summary>
@@ -1982,10 +1981,9 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
         private string LocalizePreviewResource(ILocalizer localizer, string resourceKey)
         {
-            string localizedString = null;
             int stringMetadataId = GenerateIdForString(resourceKey);
 
-            localizedString = localizer.GetLabelLocalized(stringMetadataId);
+            string localizedString = localizer.GetLabelLocalized(stringMetadataId);
 
             // Append mark up information.
             if (ValueUtility.IsEmptyOrNullString(localizedString) || localizedString == "Undefined")
@@ -2007,9 +2005,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             translatedString = StringUtility.EscapeTextForXML(translatedString);
             // Replace substitutes every occurrence of the label text in the style sheet, including
             // occurrences inside element names or attribute values.
-            string temp = xslString.Replace(labelString, translatedString);
-
-            return temp;
+            return xslString.Replace(labelString, translatedString);
         }
 
         public override string GetPreviewReport(DBSession dbSession, string configurationFileName, string moduleSectionName, string templateSectionName, string styleSheetFileName, int recordId)
@@ -5137,9 +5133,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             // this constant.
             string name = "Administration";
             string password = ComponentEncryption.CreateComponentPassword(name);
-            ComponentName compName = new ComponentName(name, password);
-
-            return compName;
+            return new ComponentName(name, password);
         }
         #endregion
 

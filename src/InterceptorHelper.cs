@@ -35,9 +35,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                                         // the base AdministrationInterceptor instead.
                                                         try
                                                         {
-                                                                        string reflectedClassName = null;
-
-                                                                        reflectedClassName = Administration.ConfigurationManager.DeploymentSpec.InterceptorClass;
+                                                                        string reflectedClassName = Administration.ConfigurationManager.DeploymentSpec.InterceptorClass;
 
                                                                         // An empty or missing interceptor class in the
                                                                         // deployment spec is not an error. The type stays
