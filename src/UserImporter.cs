@@ -155,7 +155,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             // taken login leaves the old value in place and reports no change.
             if (login != user.SelfService.AuthorizationInfo.Internal.UserName)
             {
-              if (string.IsNullOrEmpty(login) || !IsInternalLoginDuplicate(user.Id, 0, login))
+              if (string.IsNullOrEmpty(login) || !IsInternalLoginDuplicate(user.Id, InvalidObjectId, login))
               {
                 oldValue = user.SelfService.AuthorizationInfo.Internal.UserName;
                 user.SelfService.AuthorizationInfo.Internal.UserName = login;
