@@ -504,7 +504,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                                 // initialised here. A singleton fetched on this path
                                                 // was already initialised by the thread that built
                                                 // the strategy.
-                                                if ((CreationStrategy is AlwaysCreateInstanceCreationStrategy))
+                                                if (CreationStrategy is AlwaysCreateInstanceCreationStrategy)
                                                     {
                                                                     impl.OnInit(_credentials);
                                                     }

@@ -47,7 +47,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
 				// Observer is tested before each use. A null observer skips both notifications
 				// without affecting the result.
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					// An exception thrown by the observer here stops the call before _interceptor
 					// runs. Unless it is a BaseException, it is reported as an
@@ -58,7 +58,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 				// passed to the observer. The observer therefore cannot see or replace the
 				// returned value.
 				returnValue = _interceptor.GetDepartments(session, departmentNumber);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					// The post notification runs only when the forwarded call returns normally. If
 					// _interceptor throws, the observer receives a pre call with no matching post,
@@ -97,12 +97,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreCanDepartmentPopulateDepartmentNumber(currentDepartment, currentDepartmentNumber);
 				}
 				returnValue = _interceptor.CanDepartmentPopulateDepartmentNumber(currentDepartment, currentDepartmentNumber);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostCanDepartmentPopulateDepartmentNumber(currentDepartment, currentDepartmentNumber);
 				}
@@ -128,12 +128,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreCanDepartmentNumberPopulateDepartment(department, departmentNumber);
 				}
 				returnValue = _interceptor.CanDepartmentNumberPopulateDepartment(department, departmentNumber);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostCanDepartmentNumberPopulateDepartment(department, departmentNumber);
 				}
@@ -158,12 +158,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetDepartmentNumber(session, departmentInfo);
 				}
 				returnValue = _interceptor.GetDepartmentNumber(session, departmentInfo);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetDepartmentNumber(session, departmentInfo);
 				}
@@ -189,12 +189,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreIsDuplicateTechnicianName(name, technicianId);
 				}
 				returnValue = _interceptor.IsDuplicateTechnicianName(name, technicianId);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostIsDuplicateTechnicianName(name, technicianId);
 				}
@@ -219,12 +219,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreIsDuplicateTechnicianLogin(login, technicianId);
 				}
 				returnValue = _interceptor.IsDuplicateTechnicianLogin(login, technicianId);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostIsDuplicateTechnicianLogin(login, technicianId);
 				}
@@ -249,12 +249,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreIsDuplicateDepartment(name, departmentId);
 				}
 				returnValue = _interceptor.IsDuplicateDepartment(name, departmentId);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostIsDuplicateDepartment(name, departmentId);
 				}
@@ -279,12 +279,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreIsDuplicateLocation(name, locationId);
 				}
 				returnValue = _interceptor.IsDuplicateLocation(name, locationId);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostIsDuplicateLocation(name, locationId);
 				}
@@ -310,12 +310,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreSearchUsers(session, searchTerms);
 				}
 				returnValue = _interceptor.SearchUsers(session, searchTerms);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostSearchUsers(session, searchTerms);
 				}
@@ -341,12 +341,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetUserSearchResults(session, searchHandler, filteredOutIds);
 				}
 				returnValue = _interceptor.GetUserSearchResults(session, searchHandler, filteredOutIds);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetUserSearchResults(session, searchHandler, filteredOutIds);
 				}
@@ -371,12 +371,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetUserSearchResults(session, searchHandler);
 				}
 				returnValue = _interceptor.GetUserSearchResults(session, searchHandler);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetUserSearchResults(session, searchHandler);
 				}
@@ -401,12 +401,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreSearchDepartments(session, searchTerms);
 				}
 				returnValue = _interceptor.SearchDepartments(session, searchTerms);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostSearchDepartments(session, searchTerms);
 				}
@@ -428,12 +428,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetDepartmentSearchResults(session, searchHandler);
 				}
 				returnValue = _interceptor.GetDepartmentSearchResults(session, searchHandler);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetDepartmentSearchResults(session, searchHandler);
 				}
@@ -458,12 +458,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreSearchLocations(session, searchTerms);
 				}
 				returnValue = _interceptor.SearchLocations(session, searchTerms);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostSearchLocations(session, searchTerms);
 				}
@@ -485,12 +485,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetLocationSearchResults(session, searchHandler);
 				}
 				returnValue = _interceptor.GetLocationSearchResults(session, searchHandler);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetLocationSearchResults(session, searchHandler);
 				}
@@ -516,12 +516,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreSearchTechnicians(session, searchTerms);
 				}
 				returnValue = _interceptor.SearchTechnicians(session, searchTerms);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostSearchTechnicians(session, searchTerms);
 				}
@@ -547,12 +547,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetTechnicianSearchResults(securityCredentials, searchHandler);
 				}
 				returnValue = _interceptor.GetTechnicianSearchResults(securityCredentials, searchHandler);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetTechnicianSearchResults(securityCredentials, searchHandler);
 				}
@@ -577,12 +577,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetTechnicianSearchResults(searchHandler);
 				}
 				returnValue = _interceptor.GetTechnicianSearchResults(searchHandler);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetTechnicianSearchResults(searchHandler);
 				}
@@ -608,12 +608,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetFileAttachment(repositoryName, Id, attachmentName);
 				}
 				returnValue = _interceptor.GetFileAttachment(repositoryName, Id, attachmentName);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetFileAttachment(repositoryName, Id, attachmentName);
 				}
@@ -637,12 +637,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreDeleteFileAttachment(repositoryName, Id, attachmentName);
 				}
 				_interceptor.DeleteFileAttachment(repositoryName, Id, attachmentName);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostDeleteFileAttachment(repositoryName, Id, attachmentName);
 				}
@@ -666,12 +666,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreDeleteFileAttachments(repositoryName, Id);
 				}
 				_interceptor.DeleteFileAttachments(repositoryName, Id);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostDeleteFileAttachments(repositoryName, Id);
 				}
@@ -695,12 +695,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreCreateFileAttachment(fileContent, repositoryName, Id, attachmentName);
 				}
 				_interceptor.CreateFileAttachment(fileContent, repositoryName, Id, attachmentName);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostCreateFileAttachment(fileContent, repositoryName, Id, attachmentName);
 				}
@@ -724,12 +724,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreResetGuidedTaskProgressForTechnician(clientCredentials, technicianIdToReset);
 				}
 				_interceptor.ResetGuidedTaskProgressForTechnician(clientCredentials, technicianIdToReset);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostResetGuidedTaskProgressForTechnician(clientCredentials, technicianIdToReset);
 				}
@@ -753,12 +753,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreImportDirectoryData(isRequestedMonitoringCycle);
 				}
 				_interceptor.ImportDirectoryData(isRequestedMonitoringCycle);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostImportDirectoryData(isRequestedMonitoringCycle);
 				}
@@ -782,12 +782,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreSearchForDirectoryObjects(location);
 				}
 				returnValue = _interceptor.SearchForDirectoryObjects(location);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostSearchForDirectoryObjects(location);
 				}
@@ -812,12 +812,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreFetchDirectorySchema(directoryLocation);
 				}
 				returnValue = _interceptor.FetchDirectorySchema(directoryLocation);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostFetchDirectorySchema(directoryLocation);
 				}
@@ -843,12 +843,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetPreviewReport(dbSession, configurationFileName, moduleSectionName, templateSectionName, styleSheetFileName, recordId);
 				}
 				returnValue = _interceptor.GetPreviewReport(dbSession, configurationFileName, moduleSectionName, templateSectionName, styleSheetFileName, recordId);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetPreviewReport(dbSession, configurationFileName, moduleSectionName, templateSectionName, styleSheetFileName, recordId);
 				}
@@ -873,12 +873,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetNewAnnouncementCount(dbSession, lastCheckDate);
 				}
 				returnValue = _interceptor.GetNewAnnouncementCount(dbSession, lastCheckDate);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetNewAnnouncementCount(dbSession, lastCheckDate);
 				}
@@ -903,12 +903,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreFindHardwareTreeViews(dbSession, systemAssetTypeName, technicianId);
 				}
 				returnValue = _interceptor.FindHardwareTreeViews(dbSession, systemAssetTypeName, technicianId);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostFindHardwareTreeViews(dbSession, systemAssetTypeName, technicianId);
 				}
@@ -934,12 +934,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreFindHardwareTreeView(dbSession, systemAssetTypeName, technicianId, viewId);
 				}
 				returnValue = _interceptor.FindHardwareTreeView(dbSession, systemAssetTypeName, technicianId, viewId);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostFindHardwareTreeView(dbSession, systemAssetTypeName, technicianId, viewId);
 				}
@@ -964,12 +964,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreGetDefaultHardwareTreeView(dbSession, systemAssetTypeName);
 				}
 				returnValue = _interceptor.GetDefaultHardwareTreeView(dbSession, systemAssetTypeName);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostGetDefaultHardwareTreeView(dbSession, systemAssetTypeName);
 				}
@@ -994,12 +994,12 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 			try
 			{
 				Stopwatch stopwatch = Log.TraceIn(ServiceLoggingCategory);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PreFindTechnicianGridViews(dbSession, gridViewName, technicianId);
 				}
 				returnValue = _interceptor.FindTechnicianGridViews(dbSession, gridViewName, technicianId);
-				if ((Observer != null))
+				if (Observer != null)
 				{
 					Observer.PostFindTechnicianGridViews(dbSession, gridViewName, technicianId);
 				}

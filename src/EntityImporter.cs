@@ -325,7 +325,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                 FieldInfo entityFieldInfo = EntityType.GetField(fieldName, includeNonPublic);
 
-                if (entityFieldInfo != default(FieldInfo))
+                if (entityFieldInfo != null)
                 {
                     object oldFieldValue = entityFieldInfo.GetValue(entity);
                     if (oldFieldValue != null)

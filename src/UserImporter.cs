@@ -203,11 +203,9 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
             String ntAccount = null;
             if (ValueUtility.IsNotEmptyOrNullString(newValue))
             {
-              {
-                // The flat domain name is prefixed when one is set, so "jdoe" under domain "CORP"
-                // becomes "CORP\jdoe".
-                ntAccount = ValueUtility.IsEmptyOrNullString(FlatDomainName) ? newValue : FlatDomainName + "\\" + newValue;
-              }
+              // The flat domain name is prefixed when one is set, so "jdoe" under domain "CORP"
+              // becomes "CORP\jdoe".
+              ntAccount = ValueUtility.IsEmptyOrNullString(FlatDomainName) ? newValue : FlatDomainName + "\\" + newValue;
             }
 
             if (ntAccount != user.SelfService.AuthorizationInfo.Windows.DomainUser)
