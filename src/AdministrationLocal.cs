@@ -32,8 +32,8 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         #region INSTANCE VARIABLES
 
         /// <summary>
-        /// Set only outside the code shown here. Its value is read once, when InstanceInfo is first
-        /// built.
+        /// Set from the deployment spec when the creation strategy is first set up. InstanceInfo
+        /// takes its value when it is first built.
         /// </summary>
         private static string ImplementationClassName;
         /// <summary>
@@ -46,7 +46,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
         private static bool IsCreationStrategyInitialized;
 
         /// <summary>
-        /// Not read or written by any method shown here.
+        /// Set by Dispose, so that OnDispose runs only once.
         /// </summary>
         private bool _disposed = false;
         private SecurityCredentials _credentials;
