@@ -65,7 +65,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -101,7 +101,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -135,7 +135,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -169,7 +169,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -203,7 +203,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -241,7 +241,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -273,7 +273,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -305,7 +305,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -343,7 +343,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
                                                   Log.TraceOut(ServiceLoggingCategory, stopwatch);
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -390,7 +390,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                   {
                                                    InitializeInterceptorInstance();
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }
@@ -528,7 +528,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                                             _interceptor.OnRegister();
                                                     }
                                     }
-                                    catch (BaseException ex)
+                                    catch (BaseException)
                                     {
                                                      throw;
                                     }

@@ -54,7 +54,7 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
                                                                                         }
                                                                         }
                                                         }
-                                                        catch(Framework.ErrorHandling.BaseException ex)
+                                                        catch(Framework.ErrorHandling.BaseException)
                                                         {
                                                                         throw;
                                                         }
