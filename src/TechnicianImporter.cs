@@ -284,13 +284,13 @@ namespace BrariVan.Business.Administration.BasicAdministrationImpl
 
             Cache.DefaultPolicy.Technicians.Add(technician);
 
-            using (Administration adminDA = AdministrationFactory.GetInstance(dbSession.Credentials))
+            using (Administration administration = AdministrationFactory.GetInstance(dbSession.Credentials))
             {
                 LicenseTypeValue licenseType = GetLicenseType(technician);
 
                 try
                 {
-                    adminDA.PersistTechnician(dbSession, technician, licenseType);
+                    administration.PersistTechnician(dbSession, technician, licenseType);
 
                     if (licenseType == LicenseTypeValue.Named)
                     {
